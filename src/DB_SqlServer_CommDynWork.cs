@@ -1,0 +1,167 @@
+using System;
+using System.Configuration;//添加了此引用
+using System.Data;
+using System.Data.SqlClient;
+using System.Text;
+
+namespace PELBENOR.AppCommon5
+{
+    public class DB_SqlServer_CommDynWork
+    {
+        #region 工作库_排序方式_获取数据库  DataTable
+        public DataTable Get_CategoryData(string strAppKey, string strUserName, string strPassword,
+                                          string strTableName, string strCategoryField, string strCategoryQueryContent)
+        {
+            string strConn = string.Empty;
+            DataTable dataTable = new DataTable();
+
+            StringBuilder sb = new StringBuilder();
+
+            strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
+            SQLServerExecute.ConnectString = strConn;
+
+            sb.Append(" Select * From [" + strTableName + "] " +
+                      " Where 1=1 ");
+
+            if (strCategoryQueryContent != string.Empty)
+            {
+                sb.Append(" AND (" + strCategoryField + " like '%" + (strCategoryQueryContent ?? string.Empty).Replace("'", "''") + "%') ");
+            }
+
+            if (strCategoryField == EnumDBSqlServer_CN_Common.决策库_通用字段名称.ProgramName.ToString())
+            {
+                sb.Append(" Order By 排序编码 ASC ");
+            }
+            else
+            {
+                sb.Append(" Order By 排序数值 ASC ");
+            }
+
+            return SQLServerExecute.Execute_DataTable(sb.ToString());
+        }
+        #endregion
+
+
+        #region 工作库_获取最新1条记录对应的ID
+        public string Get_LatestID(string strAppKey, string strTableName)
+        {
+            DataTable dataTable = new DataTable();
+            string strSQL = string.Empty;
+            string read_ID = string.Empty;
+
+            strSQL = " Select ID From [" + strTableName + "]  Order By ID DESC";
+
+            dataTable = DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey,"basicapp","<DB_PASSWORD>", strSQL);
+
+            if (dataTable.Rows.Count > 0)
+            {
+                read_ID = dataTable.Rows[0]["ID"].ToString();
+            }
+
+            return read_ID; 
+        }
+        #endregion
+
+
+        #region 获取fkID以方便调用uC_dgv_外键记录
+        #region 通过pkID获取fkID
+        public string Get_fkID_By_pkID(string strAppKey, string strTableName, string str_fkFiledName, string str_pkID)
+        {
+            DataTable dt_Read = new DataTable();
+            string strSQL = string.Empty;
+            string read_fkID = string.Empty;
+
+            strSQL = " Select " + str_fkFiledName + " From [" + strTableName + "]  Where ID = " + str_pkID;
+
+            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT( strAppKey, "basicapp", "<DB_PASSWORD>", strSQL);
+
+            if (dt_Read.Rows.Count > 0)
+            {
+                read_fkID = dt_Read.Rows[0][str_fkFiledName].ToString();
+            }
+
+            return read_fkID;
+        }
+        #endregion
+
+
+        #region  工作库_通过某个文本值获取ID值   --以方便调用uC_dgv_外键记录
+        public string Get_fkID_By_FieldContent(string strAppKey, string strTableName, string strFieldName,
+                                               string strFieldContent)
+        {
+            DataTable dt_Read = new DataTable();
+            string strSQL = string.Empty;
+            string read_fkID = string.Empty;
+
+            strSQL = " Select ID," + strFieldName + " From [" + strTableName + "]  Where [" + strFieldName + "] = '" + (strFieldContent ?? string.Empty).Replace("'", "''") + "'";
+
+            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, "basicapp", "<DB_PASSWORD>", strSQL);
+
+            if (dt_Read.Rows.Count > 0)
+            {
+                read_fkID = dt_Read.Rows[0]["ID"].ToString();
+            }
+
+            return read_fkID;
+        }
+        #endregion
+        #endregion
+
+
+        #region 获取最小值 、最大值
+        public string Get_MinValue(string strAppKey, string strTableName, string strFieldName, string strWhere_NoWhere)
+        {
+            string strReadData = string.Empty;
+            string strSQL = string.Empty;
+            DataTable dt_Read = new DataTable();
+
+            string strCondition = string.Empty;
+
+            if (strWhere_NoWhere.Trim() != string.Empty)
+            {
+                strCondition = " Where " + strWhere_NoWhere;
+            }
+
+            strSQL = " Select TOP 1 [" + strFieldName + "]  From [" + strTableName + "] " +
+                     strCondition +
+                     " Order By [" + strFieldName + "] ASC ";
+
+            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, "basicapp", "<DB_PASSWORD>", strSQL);
+
+            if (dt_Read.Rows.Count > 0)
+            {
+                strReadData = Convert.ToString(dt_Read.Rows[0][0]);
+            }
+
+            return strReadData;
+        }
+
+        public string Get_MaxValue(string strAppKey, string strTableName, string strFieldName, string strWhere_NoWhere)
+        {
+            string strReadData = string.Empty;
+            string strSQL = string.Empty;
+            DataTable dt_Read = new DataTable();
+
+            string strCondition = string.Empty;
+
+            if (strWhere_NoWhere.Trim() != string.Empty)
+            {
+                strCondition = " Where " + strWhere_NoWhere;
+            }
+
+            strSQL = " Select TOP 1 [" + strFieldName + "]  From [" + strTableName + "] " +
+                         strCondition +
+                     " Order By [" + strFieldName + "] DESC ";
+
+            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, "basicapp", "<DB_PASSWORD>", strSQL);
+
+            if (dt_Read.Rows.Count > 0)
+            {
+                strReadData = Convert.ToString(dt_Read.Rows[0][0]);
+            }
+
+            return strReadData;
+        }
+        #endregion
+    }
+}

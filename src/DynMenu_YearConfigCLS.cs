@@ -1,0 +1,171 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using System.Data.Odbc;
+using System.Data.SqlClient;
+
+namespace PELBENOR.AppCommon5
+{
+    /// <summary>
+    /// Holds each user's year visibility settings for the menus of one application module.
+    /// </summary>
+    public class DynMenu_YearConfigCLS
+    {
+        public enum Enum_一级级菜单
+        {
+            一级级菜单 = 1
+        }
+
+        private static string Return_SqlText(string strValue)
+        {
+            return strValue == null ? null : strValue.Replace("'", "''");
+        }
+
+        public static DataTable Get_YearConfig_Content(string str应用程序模块, string str用户名)
+        {
+            string str_select = string.Empty;
+            DataTable dt = new DataTable();
+            string strWhere = string.Empty;
+
+            strWhere = " Select *  From [0C_" + EnumDBSqlServer_CN_Common.全局库_效能_表名.Global_Effect_DynMenu_YearConfig.ToString() + "] " +
+                " Where AppProgramModule = '" + Return_SqlText(str应用程序模块) + "' " +
+                " AND UserName = '" + Return_SqlText(str用户名) + "' " +
+                " Order By Year ASC ";
+
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT(
+                "AppKey_SomeDB_Connect_CBEMS_AppService",
+                "basicapp",
+                "<db-password>", strWhere);
+            return dt;
+        }
+
+
+        /// <summary>
+        /// Returns only the years marked 是. A sort value other than 正序 or 倒序 leaves the order
+        /// unspecified.
+        /// </summary>
+        public static DataTable Get_JudgeYear_DT(string str应用程序模块, string str用户名, string str排序)
+        {
+            string str_select = string.Empty;
+            DataTable dt = new DataTable();
+            string strWhere = string.Empty;
+
+            strWhere = " Select *  From [0C_" + EnumDBSqlServer_CN_Common.全局库_效能_表名.Global_Effect_DynMenu_YearConfig.ToString() + "] " +
+                " Where AppProgramModule = '" + Return_SqlText(str应用程序模块) + "' " +
+                " AND UserName = '" + Return_SqlText(str用户名) + "' " +
+                " AND IsDisplay = '是' ";
+
+            if (str排序 == Enum_CN_Common.排序.正序.ToString())
+            {
+                strWhere = strWhere + " Order By Year ASC ";
+            }
+            else if (str排序 == Enum_CN_Common.排序.倒序.ToString())
+            {
+                strWhere = strWhere + " Order By Year DESC ";
+            }
+
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT(
+                "AppKey_SomeDB_Connect_CBEMS_AppService",
+                "basicapp",
+                "<db-password>", strWhere);
+            return dt;
+        }
+
+
+        /// <summary>
+        /// This query filters and sorts on the Chinese column names 应用程序模块, 用户名 and 年份, not the
+        /// English names the other year queries use. It also runs through SQLServerExecute.
+        /// </summary>
+        public static DataTable Get_AllYear_DT(string str应用程序模块, string str用户名, string str排序)
+        {
+            string str_select = string.Empty;
+            DataTable dt = new DataTable();
+            string strWhere = string.Empty;
+
+            strWhere = " Select *  From [0C_" + EnumDBSqlServer_CN_Common.全局库_效能_表名.Global_Effect_DynMenu_YearConfig.ToString() + "] " +
+                " Where 应用程序模块 = '" + Return_SqlText(str应用程序模块) + "' " +
+                " AND 用户名 = '" + Return_SqlText(str用户名) + "'";
+
+            if (str排序 == Enum_CN_Common.排序.正序.ToString())
+            {
+                strWhere = strWhere + " Order By 年份 ASC ";
+            }
+            else if (str排序 == Enum_CN_Common.排序.倒序.ToString())
+            {
+                strWhere = strWhere + " Order By 年份 DESC ";
+            }
+
+            dt = SQLServerExecute.Execute_DataTable(strWhere);
+            return dt;
+        }
+
+
+        #region DataGridView表头固定
+
+        /// <summary>
+        /// Builds the year grid. Its column order must match Create_MenuYearConfig_RowData.
+        /// </summary>
+        public static DataGridView Create_MenuYearConfig_ColumnData()
+        {
+            DataGridView dgvData = new DataGridView
+            {
+                ReadOnly = false,
+                Columns = { { "colID", "ID" } }
+            };
+
+            #region 固定列头
+
+            dgvData.Columns["colID"].Visible = false;
+
+            dgvData.Columns.Add("col数据状态", "数据状态\n(PG)");
+            dgvData.Columns["col数据状态"].Width = 100;
+            dgvData.Columns["col数据状态"].ReadOnly = true;
+            dgvData.Columns["col数据状态"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
+
+            dgvData.Columns.Add("col序号", "序号\n(PG-C)");
+            dgvData.Columns["col序号"].Width = 60;
+            dgvData.Columns["col序号"].ReadOnly = true;
+            dgvData.Columns["col序号"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
+
+            dgvData.Columns.Add("col年份", "年份\n(W*)[A]");
+            dgvData.Columns["col年份"].Width = 70;
+
+            //DataGridViewComboBoxColumn
+            DataGridViewComboBoxColumn colSIsDisplay = new DataGridViewComboBoxColumn();
+
+            WinForm_CommFormAndControl.Init_DGV_drpList(colSIsDisplay, "col是否显示", "是否显示\n(S*)");
+            colSIsDisplay.Items.Add(EnumDrp_CN_Common.是否.是.ToString());
+            colSIsDisplay.Items.Add(EnumDrp_CN_Common.是否.否.ToString());
+            dgvData.Columns.Add(colSIsDisplay);
+            dgvData.Columns["col是否显示"].Width = 75;
+
+
+            dgvData.Columns.Add("col备注", "备注\n(W)");
+            dgvData.Columns["col备注"].Width = 500;
+
+            #endregion
+
+            return dgvData;
+        }
+
+        /// <summary>
+        /// The value order matches the year grid columns, and the row number counts from 1.
+        /// </summary>
+        public static string[] Create_MenuYearConfig_RowData(DataRow dr, int i)
+        {
+            string[] strRowValues =
+            {
+                dr["ID"].ToString(),
+                EnumControl_CN_Common.数据状态.数据库.ToString(),
+                (i + 1).ToString(),
+                dr["Year"].ToString(),
+                dr["IsDisplay"].ToString(),
+                dr["Remark"].ToString()
+            };
+
+            return strRowValues;
+        }
+
+        #endregion
+    }
+}
