@@ -88,7 +88,7 @@ namespace PELBENOR.AppCommon5
             dt = DB_SqlServer_CommSc.Execute_SQL_DT(
                 "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
-                "<db-password>", strWhere);
+                DbAccessCLS.DB_Pwd, strWhere);
             return dt;
         }
 
@@ -108,7 +108,7 @@ namespace PELBENOR.AppCommon5
             dt = DB_SqlServer_CommSc.Execute_SQL_DT(
                 "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
-                "<db-password>", strWhere);
+                DbAccessCLS.DB_Pwd, strWhere);
             return dt;
         }
 
@@ -138,7 +138,7 @@ namespace PELBENOR.AppCommon5
             dt = DB_SqlServer_CommSc.Execute_SQL_DT(
                 "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
-                "<db-password>", strWhere);
+                DbAccessCLS.DB_Pwd, strWhere);
             return dt;
         }
 
@@ -162,7 +162,7 @@ namespace PELBENOR.AppCommon5
             dt = DB_SqlServer_CommSc.Execute_SQL_DT(
                 "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
-                "<db-password>", strWhere);
+                DbAccessCLS.DB_Pwd, strWhere);
 
             // Rows where ID holds a non-numeric value would make Convert.ToInt32 throw here.
             if (dt.Rows.Count > 0)
@@ -190,7 +190,7 @@ namespace PELBENOR.AppCommon5
             dt = DB_SqlServer_CommSc.Execute_SQL_DT(
                 "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
-                "<db-password>", strWhere);
+                DbAccessCLS.DB_Pwd, strWhere);
 
             if (dt.Rows.Count > 0)
             {
@@ -213,7 +213,7 @@ namespace PELBENOR.AppCommon5
             dt = DB_SqlServer_CommSc.Execute_SQL_DT(
                 "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
-                "<db-password>", strWhere);
+                DbAccessCLS.DB_Pwd, strWhere);
             return dt;
         }
 

@@ -51,7 +51,7 @@ namespace PELBENOR.AppCommon5
 
             strSQL = " Select ID From [" + strTableName + "]  Order By ID DESC";
 
-            dataTable = DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey,"basicapp","<DB_PASSWORD>", strSQL);
+            dataTable = DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey,"basicapp",DbAccessCLS.DB_Pwd, strSQL);
 
             if (dataTable.Rows.Count > 0)
             {
@@ -73,7 +73,7 @@ namespace PELBENOR.AppCommon5
 
             strSQL = " Select " + str_fkFiledName + " From [" + strTableName + "]  Where ID = " + str_pkID;
 
-            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT( strAppKey, "basicapp", "<DB_PASSWORD>", strSQL);
+            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT( strAppKey, "basicapp", DbAccessCLS.DB_Pwd, strSQL);
 
             if (dt_Read.Rows.Count > 0)
             {
@@ -95,7 +95,7 @@ namespace PELBENOR.AppCommon5
 
             strSQL = " Select ID," + strFieldName + " From [" + strTableName + "]  Where [" + strFieldName + "] = '" + (strFieldContent ?? string.Empty).Replace("'", "''") + "'";
 
-            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, "basicapp", "<DB_PASSWORD>", strSQL);
+            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, "basicapp", DbAccessCLS.DB_Pwd, strSQL);
 
             if (dt_Read.Rows.Count > 0)
             {
@@ -126,7 +126,7 @@ namespace PELBENOR.AppCommon5
                      strCondition +
                      " Order By [" + strFieldName + "] ASC ";
 
-            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, "basicapp", "<DB_PASSWORD>", strSQL);
+            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, "basicapp", DbAccessCLS.DB_Pwd, strSQL);
 
             if (dt_Read.Rows.Count > 0)
             {
@@ -153,7 +153,7 @@ namespace PELBENOR.AppCommon5
                          strCondition +
                      " Order By [" + strFieldName + "] DESC ";
 
-            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, "basicapp", "<DB_PASSWORD>", strSQL);
+            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, "basicapp", DbAccessCLS.DB_Pwd, strSQL);
 
             if (dt_Read.Rows.Count > 0)
             {

@@ -52,7 +52,7 @@ namespace PELBENOR.AppCommon5
 
             strSQL = " Select ID From [" + strTableName + "]  Order By ID DESC";
 
-            dataTable = DB_SqlServer_CommSc.Execute_SQL_DT( strAppKey, "basicapp", "<DB_PASSWORD>", strSQL);
+            dataTable = DB_SqlServer_CommSc.Execute_SQL_DT( strAppKey, "basicapp", DbAccessCLS.DB_Pwd, strSQL);
 
             if (dataTable.Rows.Count > 0)
             {
@@ -74,7 +74,7 @@ namespace PELBENOR.AppCommon5
 
             strSQL = " Select " + str_fkFiledName + " From [" + strTableName + "]  Where ID = " + str_pkID;
 
-            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, "basicapp", "<DB_PASSWORD>", strSQL);
+            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, "basicapp", DbAccessCLS.DB_Pwd, strSQL);
 
             if (dt_Read.Rows.Count > 0)
             {
@@ -95,7 +95,7 @@ namespace PELBENOR.AppCommon5
 
             strSQL = " Select ID From [" + strTableName + "]  Where " + str_fkFiledName + " = " + str_fkID;
 
-            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT( strAppKey, "basicapp", "<DB_PASSWORD>", strSQL);
+            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT( strAppKey, "basicapp", DbAccessCLS.DB_Pwd, strSQL);
 
             if (dt_Read.Rows.Count > 0)
             {
@@ -117,7 +117,7 @@ namespace PELBENOR.AppCommon5
 
             strSQL = " Select ID," + strFieldName + " From [" + strTableName + "]  Where [" + strFieldName + "] = '" + (strFieldContent ?? string.Empty).Replace("'", "''") + "'";
 
-            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT( strAppKey, "basicapp", "<DB_PASSWORD>", strSQL);
+            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT( strAppKey, "basicapp", DbAccessCLS.DB_Pwd, strSQL);
 
             if (dt_Read.Rows.Count > 0)
             {
@@ -139,7 +139,7 @@ namespace PELBENOR.AppCommon5
 
             strSQL = " Select ID," + strOtherFieldName + " From [" + strTableNameOrViewName + "]  Where [" + strFieldName + "] = '" + (strFieldContent ?? string.Empty).Replace("'", "''") + "'";
 
-            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT( strAppKey, "basicapp", "<DB_PASSWORD>", strSQL);
+            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT( strAppKey, "basicapp", DbAccessCLS.DB_Pwd, strSQL);
 
             if (dt_Read.Rows.Count > 0)
             {
@@ -170,7 +170,7 @@ namespace PELBENOR.AppCommon5
                      strCondition +
                      " Order By [" + strFieldName + "] ASC ";
 
-            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT( strAppKey, "basicapp", "<DB_PASSWORD>", strSQL);
+            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT( strAppKey, "basicapp", DbAccessCLS.DB_Pwd, strSQL);
 
             if (dt_Read.Rows.Count > 0)
             {
@@ -197,7 +197,7 @@ namespace PELBENOR.AppCommon5
                          strCondition +
                      " Order By [" + strFieldName + "] DESC ";
 
-            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT( strAppKey, "basicapp", "<DB_PASSWORD>", strSQL);
+            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT( strAppKey, "basicapp", DbAccessCLS.DB_Pwd, strSQL);
 
             if (dt_Read.Rows.Count > 0)
             {

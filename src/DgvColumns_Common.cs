@@ -19,7 +19,7 @@ namespace PELBENOR.AppCommon5
 
             strSQL = " Update [" + (strTableName ?? string.Empty).Replace("]", "]]") + "]  Set [" + (strFieldName ?? string.Empty).Replace("]", "]]") + "]='" + (strUpdateContent ?? string.Empty).Replace("'", "''") + "' Where [" + (strFieldName ?? string.Empty).Replace("]", "]]") + "] like  '%" + (strContainContent ?? string.Empty).Replace("'", "''") + "%'";
 
-            iAffectCount = DB_SqlServer_CommSc.Execute_SQL_NonQuery(strAppKey, "basicapp", "<DB_PASSWORD>", strSQL);
+            iAffectCount = DB_SqlServer_CommSc.Execute_SQL_NonQuery(strAppKey, "basicapp", DbAccessCLS.DB_Pwd, strSQL);
             if (iAffectCount >= 0)
             {
                 blOperateStatus = true;

@@ -45,7 +45,7 @@ namespace PELBENOR.AppCommon5
 
             // Each insert runs as its own statement with no shared transaction, so a failure part
             // way leaves only the earlier categories stored.
-            DB_SqlServer_CommSc.Execute_SQL_NonQuery("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", "<DB_PASSWORD>", strSql);
+            DB_SqlServer_CommSc.Execute_SQL_NonQuery("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", DbAccessCLS.DB_Pwd, strSql);
             
             //插入信息
 
@@ -69,7 +69,7 @@ namespace PELBENOR.AppCommon5
 
                      ")";
 
-            DB_SqlServer_CommSc.Execute_SQL_NonQuery("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", "<DB_PASSWORD>", strSql);
+            DB_SqlServer_CommSc.Execute_SQL_NonQuery("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", DbAccessCLS.DB_Pwd, strSql);
 
             //插入信息
 
@@ -94,7 +94,7 @@ namespace PELBENOR.AppCommon5
                      ")";
 
             // Only the 日 row carries a remark; the other two store an empty string.
-            DB_SqlServer_CommSc.Execute_SQL_NonQuery("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", "<DB_PASSWORD>", strSql);
+            DB_SqlServer_CommSc.Execute_SQL_NonQuery("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", DbAccessCLS.DB_Pwd, strSql);
 
 
         }
@@ -127,7 +127,7 @@ namespace PELBENOR.AppCommon5
                   @" Order By ID ASC ";
 
 
-            dt = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", "<DB_PASSWORD>", strSql);
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", DbAccessCLS.DB_Pwd, strSql);
 
             return dt;
         }
@@ -159,7 +159,7 @@ namespace PELBENOR.AppCommon5
                    @" NodeCategory = '" + Get_SqlText(str节点类别) + @"' ";
 
 
-            dt = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", "<DB_PASSWORD>", strSql);
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", DbAccessCLS.DB_Pwd, strSql);
 
             if (dt.Rows.Count > 0)
             {

@@ -48,7 +48,7 @@ namespace PELBENOR.AppCommon5
             DB_SqlServer_CommScWork.Tran_SaveData(
                 "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
-                "<db-password>",
+                DbAccessCLS.DB_Pwd,
                 list);
         }
 
@@ -67,7 +67,7 @@ namespace PELBENOR.AppCommon5
             dt = DB_SqlServer_CommSc.Execute_SQL_DT(
                 "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
-                "<db-password>", strWhere);
+                DbAccessCLS.DB_Pwd, strWhere);
             return dt;
         }
 
@@ -99,7 +99,7 @@ namespace PELBENOR.AppCommon5
             dt = DB_SqlServer_CommSc.Execute_SQL_DT(
                 "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
-                "<db-password>", strWhere);
+                DbAccessCLS.DB_Pwd, strWhere);
             return dt;
         }
 

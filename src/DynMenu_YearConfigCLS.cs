@@ -35,7 +35,7 @@ namespace PELBENOR.AppCommon5
             dt = DB_SqlServer_CommSc.Execute_SQL_DT(
                 "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
-                "<db-password>", strWhere);
+                DbAccessCLS.DB_Pwd, strWhere);
             return dt;
         }
 
@@ -67,7 +67,7 @@ namespace PELBENOR.AppCommon5
             dt = DB_SqlServer_CommSc.Execute_SQL_DT(
                 "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
-                "<db-password>", strWhere);
+                DbAccessCLS.DB_Pwd, strWhere);
             return dt;
         }
 

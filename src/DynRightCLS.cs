@@ -56,7 +56,7 @@ namespace PELBENOR.AppCommon5
             dt = DB_SqlServer_CommSc.Execute_SQL_DT(
                 strAppKeyConnect,
                 "basicapp",
-                "<db-password>", strWhere);
+                DbAccessCLS.DB_Pwd, strWhere);
             return dt;
         }
 
@@ -88,7 +88,7 @@ namespace PELBENOR.AppCommon5
             dt = DB_SqlServer_CommSc.Execute_SQL_DT(
                 strAppKeyConnect,
                 "basicapp",
-                "<db-password>", strWhere);
+                DbAccessCLS.DB_Pwd, strWhere);
             return dt;
         }
 
@@ -114,7 +114,7 @@ namespace PELBENOR.AppCommon5
             dt = DB_SqlServer_CommSc.Execute_SQL_DT(
                 strAppKeyConnect,
                 "basicapp",
-                "<db-password>", strWhere);
+                DbAccessCLS.DB_Pwd, strWhere);
             return dt;
         }
 

@@ -198,7 +198,7 @@ namespace PELBENOR.AppCommon5
             // The table must have an ID column, and the text may match anywhere in the column
             // value.
             str_SQL语句 = " Select ID,[" + str列名 + "]  From [" + str表名 + "] Where [" + str列名 + "] like  '%" + str包含内容 + "%'";
-            p_dt列数据表 = DB_SqlServer_CommSc.Execute_SQL_DT(m_strAppKey_Connect, "YOUR_DB_USER", "YOUR_DB_PASSWORD", str_SQL语句);
+            p_dt列数据表 = DB_SqlServer_CommSc.Execute_SQL_DT(m_strAppKey_Connect, DbAccessCLS.DB_Uid, DbAccessCLS.DB_Pwd, str_SQL语句);
 
             // Runs only after p_dt列数据表 holds the matching rows.
             弹出_确认修改窗体();

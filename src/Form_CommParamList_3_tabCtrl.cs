@@ -274,10 +274,10 @@ namespace PELBENOR.AppCommon5
                 dgv产品名称列表.Columns["col序号"].ReadOnly = true;
                 dgv产品名称列表.Columns["col序号"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
 
-                dgv产品名称列表.Columns.Add("col产品类别", "产品类别\n(R)");
-                dgv产品名称列表.Columns["col产品类别"].Width = 120;
-                dgv产品名称列表.Columns["col产品类别"].ReadOnly = true;
-                dgv产品名称列表.Columns["col产品类别"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
+                dgv产品名称列表.Columns.Add("col产品名称", "产品名称\n(R)");
+                dgv产品名称列表.Columns["col产品名称"].Width = 120;
+                dgv产品名称列表.Columns["col产品名称"].ReadOnly = true;
+                dgv产品名称列表.Columns["col产品名称"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
 
                 dgv产品名称列表.Columns.Add("col备注", "备注\n(R)");
                 dgv产品名称列表.Columns["col备注"].Width = 150;
@@ -315,10 +315,10 @@ namespace PELBENOR.AppCommon5
                 dgv产品型号列表.Columns["col序号"].ReadOnly = true;
                 dgv产品型号列表.Columns["col序号"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
 
-                dgv产品型号列表.Columns.Add("col产品类别", "产品类别\n(R)");
-                dgv产品型号列表.Columns["col产品类别"].Width = 120;
-                dgv产品型号列表.Columns["col产品类别"].ReadOnly = true;
-                dgv产品型号列表.Columns["col产品类别"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
+                dgv产品型号列表.Columns.Add("col产品型号", "产品型号\n(R)");
+                dgv产品型号列表.Columns["col产品型号"].Width = 120;
+                dgv产品型号列表.Columns["col产品型号"].ReadOnly = true;
+                dgv产品型号列表.Columns["col产品型号"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
 
                 dgv产品型号列表.Columns.Add("col备注", "备注\n(R)");
                 dgv产品型号列表.Columns["col备注"].Width = 150;

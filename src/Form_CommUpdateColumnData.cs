@@ -223,7 +223,7 @@ namespace PELBENOR.AppCommon5
             // Table and column names are wrapped in brackets, and quotes in the match text are
             // doubled. For example, O'Neil becomes like '%O''Neil%', which matches the text
             // anywhere in the column.
-            dt_修改列数据 = DB_SqlServer_CommSc.Execute_SQL_DT(m_strAppKey_Connect, "basicapp", "<db-password>", str_SQL);
+            dt_修改列数据 = DB_SqlServer_CommSc.Execute_SQL_DT(m_strAppKey_Connect, "basicapp", DbAccessCLS.DB_Pwd, str_SQL);
 
             // 确认修改数据
 

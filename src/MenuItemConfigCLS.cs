@@ -81,7 +81,7 @@ namespace PELBENOR.AppCommon5
 
 
 
-            dt = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", "<DB_PASSWORD>", strSql);
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", DbAccessCLS.DB_Pwd, strSql);
 
             return dt;
         }
@@ -114,7 +114,7 @@ namespace PELBENOR.AppCommon5
             @" Order By 排序数值 ASC ";
 
 
-            dtRe = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", "<DB_PASSWORD>", strSql);
+            dtRe = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", DbAccessCLS.DB_Pwd, strSql);
 
             return dtRe;
         }
@@ -149,7 +149,7 @@ namespace PELBENOR.AppCommon5
 
 
 
-            dtRe = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", "<DB_PASSWORD>", strSql);
+            dtRe = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", DbAccessCLS.DB_Pwd, strSql);
 
             return dtRe;
         }

@@ -370,7 +370,7 @@ namespace PELBENOR.AppCommon5
             string sqlTemp = string.Empty;
 
             sqlTemp = " Select * From [" + EscapeSqlName(strTableName) + "]  Where ProgramName = '" + EscapeSqlValue(str应用程序模块) + "'";
-            dtTemp = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", "YOUR_DB_PASSWORD", sqlTemp);
+            dtTemp = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", DbAccessCLS.DB_Pwd, sqlTemp);
             if (dtTemp.Rows.Count > 0)
             {
                 // Only the first row's OrderCode is used. An empty string means no row matched.
@@ -388,7 +388,7 @@ namespace PELBENOR.AppCommon5
             string sqlTemp = string.Empty;
 
             sqlTemp = " Select * From [" + EscapeSqlName(str表名) + "]  Where AppProgramModule = '" + EscapeSqlValue(str应用程序模块) + "'  AND LoginName = '" + EscapeSqlValue(str登录名) + "'";
-            dtTemp = DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, "basicapp", "YOUR_DB_PASSWORD", sqlTemp);
+            dtTemp = DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, "basicapp", DbAccessCLS.DB_Pwd, sqlTemp);
             if (dtTemp.Rows.Count > 0)
             {
                 // Only the first matching row is read. An empty string means the login has no
@@ -410,7 +410,7 @@ namespace PELBENOR.AppCommon5
             // culture, so it matches only if the database reads that format back to the same
             // value. Descending order makes the newest ID win when several rows match.
             sqlTemp = " Select * From [" + EscapeSqlName(str表名) + "]  Where 当前的用户名 = '" + EscapeSqlValue(str登录名) + "' AND 更新时间 = '" + str更新时间.ToString() + "' Order By ID DESC";
-            dtTemp = DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, "basicapp", "YOUR_DB_PASSWORD", sqlTemp);
+            dtTemp = DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, "basicapp", DbAccessCLS.DB_Pwd, sqlTemp);
             if (dtTemp.Rows.Count > 0)
             {
                 strID = dtTemp.Rows[0]["ID"].ToString();
@@ -466,7 +466,7 @@ namespace PELBENOR.AppCommon5
             string sqlTemp = string.Empty;
 
             sqlTemp = " Select * From [0C_" + EnumDBSqlServer_CN_Common.全局库_决策_表名.Global_Judge_Category.ToString() + "]  Where AppProgramModule = '" + EscapeSqlValue(str应用程序模块) + "' AND CategoryDiff = '" + EscapeSqlValue(str类别区分) + "' AND CategoryContent = '" + EscapeSqlValue(str类别内容) + "'";
-            dtTemp = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", "YOUR_DB_PASSWORD", sqlTemp);
+            dtTemp = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", DbAccessCLS.DB_Pwd, sqlTemp);
             if (dtTemp.Rows.Count > 0)
             {
                 // The result has the form "content,order", for example "北区,3". The two getters

@@ -137,7 +137,7 @@ namespace PELBENOR.AppCommon5
             @" Order By 排序数值 ";
 
 
-            dt = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", "<DB_PASSWORD>", strSql);
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", DbAccessCLS.DB_Pwd, strSql);
             #endregion
 
             return dt;
@@ -171,7 +171,7 @@ namespace PELBENOR.AppCommon5
 
 
 
-            dt = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", "<DB_PASSWORD>", strSql);
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", DbAccessCLS.DB_Pwd, strSql);
             #endregion
 
             return dt;

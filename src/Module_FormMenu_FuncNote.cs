@@ -143,7 +143,7 @@ namespace PELBENOR.AppCommon5
             @" Order By OrderNumber ";
 
 
-            dt = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", "<DB_PASSWORD>", strSql);
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", DbAccessCLS.DB_Pwd, strSql);
             #endregion
 
             return dt;

@@ -610,8 +610,8 @@ namespace PELBENOR.AppCommon5
 
                 m_dtNew = DB_SqlServer_CommSc.Execute_SQL_DT(
                                               "AppKey_SomeDB_Connect_CBEMS_AppService",
-                                              "<db-user>",
-                                              "<db-password>",
+                                              DbAccessCLS.DB_Uid,
+                                              DbAccessCLS.DB_Pwd,
                                               sqlText);
                 if (m_dtNew.Rows.Count > 0)
                 {

@@ -117,7 +117,7 @@ namespace PELBENOR.AppCommon5
                              ")";
             #endregion
 
-            DB_SqlServer_CommSc.Execute_SQL_NonQuery("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", "<DB_PASSWORD>", strSql);
+            DB_SqlServer_CommSc.Execute_SQL_NonQuery("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", DbAccessCLS.DB_Pwd, strSql);
         }
 
         #endregion
@@ -147,7 +147,7 @@ namespace PELBENOR.AppCommon5
                   @" UserName = '" + Get_SqlText(str用户名) + @"' ";
 
 
-            dt = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", "<DB_PASSWORD>", strSql);
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", DbAccessCLS.DB_Pwd, strSql);
 
             if (dt.Rows.Count > 0)
             {
@@ -189,7 +189,7 @@ namespace PELBENOR.AppCommon5
 
 
 
-            dt = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", "<DB_PASSWORD>", strSql);
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", DbAccessCLS.DB_Pwd, strSql);
 
             return dt;
         }

@@ -344,7 +344,7 @@ namespace PELBENOR.AppCommon5
             string strTemp写入到数据库的明文 = string.Empty;
 
             sqlStr = " Select *  From [0A_AppDB_AppToDo]  Where ID = 1 ";
-            dt = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", "<db_password>", sqlStr);
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", DbAccessCLS.DB_Pwd, sqlStr);
             if (dt.Rows.Count == 1)
             {
                 strTemp读取到的软件配置的硬盘序列号_Sql = dt.Rows[0]["AppRecord"].ToString();
@@ -357,7 +357,7 @@ namespace PELBENOR.AppCommon5
                 strTemp写入到数据库的明文 = strTemp系统日期 + "^" + "1";
                 strTemp写入到数据库的密钥 = DES_Encryption(strTemp写入到数据库的明文, strSecretKey, strInterVector);
                 sqlStr = " Update [0A_AppDB_AppToDo]  Set AppRecord = '" + strTemp写入到数据库的密钥 + "'  Where ID = 1 ";
-                DB_SqlServer_CommSc.Execute_SQL_NonQuery("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", "<db_password>", sqlStr);
+                DB_SqlServer_CommSc.Execute_SQL_NonQuery("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", DbAccessCLS.DB_Pwd, sqlStr);
             }
             else
             {
@@ -374,12 +374,12 @@ namespace PELBENOR.AppCommon5
                     strTemp写入到数据库的明文 = strTemp系统日期 + "^" + iTemp已运行的周期.ToString();
                     strTemp写入到数据库的密钥 = DES_Encryption(strTemp写入到数据库的明文, strSecretKey, strInterVector);
                     sqlStr = " Update [0A_AppDB_AppToDo]  Set AppRecord = '" + strTemp写入到数据库的密钥 + "'  Where ID = 1 ";
-                    DB_SqlServer_CommSc.Execute_SQL_NonQuery("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", "<db_password>", sqlStr);
+                    DB_SqlServer_CommSc.Execute_SQL_NonQuery("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", DbAccessCLS.DB_Pwd, sqlStr);
                 }
             }
 
             sqlStr = " Select *  From [0A_AppDB_AppToDo]  Where ID = 1 ";
-            dt = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", "<db_password>", sqlStr);
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", DbAccessCLS.DB_Pwd, sqlStr);
             if (dt.Rows.Count == 1)
             {
                 strTemp读取到的软件配置的硬盘序列号_Sql = dt.Rows[0]["AppRecord"].ToString();

@@ -363,7 +363,7 @@ namespace PELBENOR.AppCommon5
 
             //获取数据
             strSql = " Select * From [0C_" + EnumDBSqlServer_CN_Common.全局库_决策_表名.Global_Judge_Category.ToString() + "]  Where AppProgramModule = '" + (str应用程序模块 ?? string.Empty).Replace("'", "''") + "'  AND CategoryDiff = '" + (str类别区分 ?? string.Empty).Replace("'", "''") + "' AND IsDisplay = '是'  Order By OrderNumber ASC ";
-            dt = DB_SqlServer_CommSc.Execute_SQL_DT(EnumAppBasicConfig_DB_CBEMS_BasicApp.AppKey_SomeDB_Connect_CBEMS_AppService.ToString(), Enum_DBUser_CBEMS.basicapp.ToString(), "<DB_PASSWORD>", strSql);
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT(EnumAppBasicConfig_DB_CBEMS_BasicApp.AppKey_SomeDB_Connect_CBEMS_AppService.ToString(), Enum_DBUser_CBEMS.basicapp.ToString(), DbAccessCLS.DB_Pwd, strSql);
 
             return dt;
         }
@@ -423,7 +423,7 @@ namespace PELBENOR.AppCommon5
                 strSql = strSql + " Order By Year DESC ";
             }
 
-            return DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, Enum_DBUser_CBEMS.basicapp.ToString(), "<DB_PASSWORD>", strSql);
+            return DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, Enum_DBUser_CBEMS.basicapp.ToString(), DbAccessCLS.DB_Pwd, strSql);
         }
 
         /// <summary>
@@ -439,7 +439,7 @@ namespace PELBENOR.AppCommon5
             DataTable dt = new DataTable();                             //数据集表格
 
             strSql = " Select * From [" + str表名 + "]  Order By Year ASC ";
-            return DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, Enum_DBUser_CBEMS.basicapp.ToString(), "<DB_PASSWORD>", strSql);
+            return DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, Enum_DBUser_CBEMS.basicapp.ToString(), DbAccessCLS.DB_Pwd, strSql);
         }
         #endregion 获取决策年度配置信息
     }
