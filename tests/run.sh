@@ -4,9 +4,12 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 root=$(pwd)
+port=${STANDIN_PORT:-14330}
 export MONO_IOMAP=all
 dotnet build stubs/SqlServerStandIn -c Release -v q -nologo
 dotnet build tests/PELBENOR.AppCommon5.Tests -v q -nologo
+config=tests/PELBENOR.AppCommon5.Tests/bin/Debug/net48/PELBENOR.AppCommon5.Tests.dll.config
+sed -i "s/127\.0\.0\.1,[0-9]*;/127.0.0.1,$port;/" "$config"
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
 work=$(mktemp -d)
 pids=()
@@ -16,9 +19,9 @@ if [ -z "${DISPLAY:-}" ]; then
   Xvfb :91 -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 & pids+=($!)
   export DISPLAY=:91
 fi
-dotnet stubs/SqlServerStandIn/bin/Release/net10.0/SqlServerStandIn.dll --port 14330 --db "$work/test.db" \
+dotnet stubs/SqlServerStandIn/bin/Release/net10.0/SqlServerStandIn.dll --port "$port" --db "$work/test.db" \
   --schema db/schema.sql --login basicapp:YOUR_DB_PASSWORD --login agent:Agent-Test-1 >"$work/standin.log" 2>&1 & pids+=($!)
-for _ in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null && break; sleep 0.2; done
+for _ in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.2; done
 cd "$work"
 status=0
 mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
