@@ -56,5 +56,11 @@ namespace PELBENOR.AppCommon5.Tests
         {
             return DB_SqlServer_CommSc.Execute_SQL_NonQuery(AppKey, "basicapp", Pwd, sql);
         }
+
+        /// <summary>Reads rows from the stand-in through the library's own entry point.</summary>
+        public static System.Data.DataTable Rows(string sql)
+        {
+            return DB_SqlServer_CommSc.Execute_SQL_DT(AppKey, "basicapp", Pwd, sql);
+        }
     }
 }
