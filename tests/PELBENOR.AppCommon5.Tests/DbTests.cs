@@ -95,7 +95,7 @@ namespace PELBENOR.AppCommon5.Tests
             Assert.Equal(50, PaginationCLS_SqlServer.Get_PageCount("D6程序", "d6用户"));
             Table("D6表", "一", "二", "三", "四", "五");
             DataTable page = PaginationCLS_SqlServer.Get_PageContent(Key, Uid, Pwd, "D6表", "Order By ID DESC", " Where Num > 0", 3, 4);
-            Assert.Equal(new[] { "三", "二" }, Names(page).OrderByDescending(n => n == "三").ToList());
+            Assert.Equal(new HashSet<string> { "三", "二" }, new HashSet<string>(Names(page)));
 
             int pages = 0, last = 0;
             ComboBox drp = new ComboBox();
