@@ -12,4 +12,4 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null; then
   trap "kill $! 2>/dev/null" EXIT
   for _ in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null && break; sleep 0.2; done
 fi
-MONO_IOMAP=all mono example/bin/Debug/net48/PELBENOR.AppCommon5.Example.exe
+mono example/bin/Debug/net48/PELBENOR.AppCommon5.Example.exe

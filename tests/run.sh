@@ -5,7 +5,6 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 root=$(pwd)
 port=${STANDIN_PORT:-14330}
-export MONO_IOMAP=all
 dotnet build stubs/SqlServerStandIn -c Release -v q -nologo
 dotnet build tests/PELBENOR.AppCommon5.Tests -v q -nologo
 config=tests/PELBENOR.AppCommon5.Tests/bin/Debug/net48/PELBENOR.AppCommon5.Tests.dll.config
