@@ -75,7 +75,7 @@ CREATE TABLE [Global_RES_HumanResource] (ID int IDENTITY(1,1) PRIMARY KEY, SubSy
     LoginName nvarchar(50), LoginPassword nvarchar(50), UserStatus nvarchar(10), UserName nvarchar(50), HumanCategory nvarchar(50));
 GO
 CREATE VIEW [view_union_HumanResource_Tables] AS
-    SELECT ID, SubSys, AppProgramModule, LoginName, LoginPassword, UserStatus, UserName, HumanCategory FROM [Global_RES_HumanResource];
+    SELECT AppProgramModule, LoginName, LoginPassword, UserStatus, UserName, HumanCategory FROM [Global_RES_HumanResource];
 GO
 CREATE VIEW [view_0C_HumanResource_Right] AS
     SELECT h.ID, h.LoginName, h.UserStatus, p.OrderCode AS ProgramCode, h.AppProgramModule, h.HumanCategory, p.VersionCategory,
