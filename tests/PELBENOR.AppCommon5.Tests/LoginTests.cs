@@ -46,7 +46,9 @@ namespace PELBENOR.AppCommon5.Tests
         [Fact]
         public void L1_EmptyLoginNameRefused()
         {
-            Assert.False(new Right_BasicCLS().Access_Right("L1分系统", "L1测试模块", " ", "pw", Programs));
+            Ui.Sql("INSERT INTO [Global_RES_HumanResource] (AppProgramModule, LoginName, LoginPassword, UserStatus, UserName, HumanCategory) " +
+                   "VALUES ('L1空名模块', '', 'pw', '开启', '无名', '职员')");
+            Assert.False(new Right_BasicCLS().Access_Right("L1分系统", "L1空名模块", "", "pw", Programs));
         }
 
         [Fact]
