@@ -82,3 +82,41 @@ CREATE VIEW [view_0C_HumanResource_Right] AS
            p.UpdateStatus, p.UpdateVersion AS CurrentVersion, h.SubSys
     FROM [Global_RES_HumanResource] h JOIN [Global_Version_ProgramModuleControl] p ON p.ProgramName = h.AppProgramModule;
 GO
+
+-- Help notes per module and menu item (Module_*_Note): the queries filter on AppProgramModule/MenuItemTag and
+-- sort on 排序数值; the row builders read ID, the name column, 说明, 排序数值 and 备注
+CREATE TABLE [0C_Global_Module_BasicFuncNote] (ID int IDENTITY(1,1) PRIMARY KEY, AppProgramModule nvarchar(100), MenuItemTag nvarchar(100),
+    判断的列名 nvarchar(100), 判断的说明 nvarchar(max), 排序数值 int, 备注 nvarchar(max));
+GO
+CREATE TABLE [0C_Global_Module_FormMenuNote] (ID int IDENTITY(1,1) PRIMARY KEY, AppProgramModule nvarchar(100), MenuItemTag nvarchar(100),
+    窗体菜单名称 nvarchar(100), 说明 nvarchar(max), 排序数值 int, 备注 nvarchar(max));
+GO
+CREATE TABLE [0C_Global_Module_MenuFuncNote] (ID int IDENTITY(1,1) PRIMARY KEY, AppProgramModule nvarchar(100), MenuItemTag nvarchar(100),
+    菜单列表名称 nvarchar(100), 说明 nvarchar(max), 排序数值 int, 备注 nvarchar(max));
+GO
+CREATE TABLE [0C_Global_Module_SelectItemNote] (ID int IDENTITY(1,1) PRIMARY KEY, AppProgramModule nvarchar(100), MenuItemTag nvarchar(100),
+    查询项名称 nvarchar(100), 说明 nvarchar(max), 排序数值 int, 备注 nvarchar(max));
+GO
+CREATE TABLE [0C_Global_Module_ButtonFuncNote] (ID int IDENTITY(1,1) PRIMARY KEY, AppProgramModule nvarchar(100), MenuItemTag nvarchar(100),
+    功能按钮名称 nvarchar(100), 说明 nvarchar(max), 排序数值 int, 备注 nvarchar(max));
+GO
+CREATE TABLE [全局_统一说明表] (ID int IDENTITY(1,1) PRIMARY KEY, 应用程序模块 nvarchar(100), 菜单项 nvarchar(100),
+    判断的列名 nvarchar(100), 判断的说明 nvarchar(max), 排序数值 int, 备注 nvarchar(max));
+GO
+
+-- Settings tables the caller names (J_CommJudgeCLS, U_CommWorkCLS.Get_Num_DisplayStatus: one row each;
+-- M_CommManageCLS.Get_Num_DiffString: a list)
+CREATE TABLE [服务器IP地址配置表] (IP地址 nvarchar(50));
+GO
+CREATE TABLE [Global_ServerCommHelpDirConfig] (CommHelpDir nvarchar(max));
+GO
+CREATE TABLE [Global_NumDisplayStatus] (是否显示 nvarchar(10));
+GO
+CREATE TABLE [Global_Diff_CleanString] (CleanString nvarchar(max));
+GO
+
+-- The older permission view that ShareDataCLS.Get_DYN_Right reads (Chinese column names)
+CREATE VIEW [view_ShareData_HumanResource_Right] AS
+    SELECT h.ID, h.UserName AS 人员姓名, p.OrderCode AS 程序编码, h.AppProgramModule AS 应用程序模块, h.HumanCategory AS 人员类别
+    FROM [Global_RES_HumanResource] h JOIN [Global_Version_ProgramModuleControl] p ON p.ProgramName = h.AppProgramModule;
+GO

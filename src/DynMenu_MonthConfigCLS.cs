@@ -35,9 +35,8 @@ namespace PELBENOR.AppCommon5
             string strM = string.Empty;
             for (int i = 0; i < 12; i++)
             {
-                // The loop index runs 0 to 11. The month text stored is whatever
-                // Return_Month_DoubleStr gives for those values.
-                strM = Time_Common.Return_Month_DoubleStr(i);
+                // The loop index runs 0 to 11, so the months stored are "01" to "12".
+                strM = Time_Common.Return_Month_DoubleStr(i + 1);
                 
                 str_Insert = " Insert into [0C_" + EnumDBSqlServer_CN_Common.全局库_效能_表名.Global_Effect_DynMenu_MonthConfig.ToString() + "] " +
                     " (AppProgramModule,UserName,Month,IsDisplay,Remark) " +
@@ -105,8 +104,7 @@ namespace PELBENOR.AppCommon5
 
 
         /// <summary>
-        /// Returns every month regardless of the display flag. It runs through SQLServerExecute
-        /// rather than the connection key used by the other queries.
+        /// Returns every month regardless of the display flag.
         /// </summary>
         public static DataTable Get_AllMonth_DT(string str应用程序模块, string str用户名, string str排序)
         {
@@ -127,7 +125,10 @@ namespace PELBENOR.AppCommon5
                 strWhere = strWhere + " Order By Month DESC ";
             }
 
-            dt = SQLServerExecute.Execute_DataTable(strWhere);
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT(
+                "AppKey_SomeDB_Connect_CBEMS_AppService",
+                "basicapp",
+                DbAccessCLS.DB_Pwd, strWhere);
             return dt;
         }
 

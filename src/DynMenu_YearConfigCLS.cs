@@ -73,8 +73,7 @@ namespace PELBENOR.AppCommon5
 
 
         /// <summary>
-        /// This query filters and sorts on the Chinese column names 应用程序模块, 用户名 and 年份, not the
-        /// English names the other year queries use. It also runs through SQLServerExecute.
+        /// Returns every year regardless of the display flag.
         /// </summary>
         public static DataTable Get_AllYear_DT(string str应用程序模块, string str用户名, string str排序)
         {
@@ -83,19 +82,22 @@ namespace PELBENOR.AppCommon5
             string strWhere = string.Empty;
 
             strWhere = " Select *  From [0C_" + EnumDBSqlServer_CN_Common.全局库_效能_表名.Global_Effect_DynMenu_YearConfig.ToString() + "] " +
-                " Where 应用程序模块 = '" + Return_SqlText(str应用程序模块) + "' " +
-                " AND 用户名 = '" + Return_SqlText(str用户名) + "'";
+                " Where AppProgramModule = '" + Return_SqlText(str应用程序模块) + "' " +
+                " AND UserName = '" + Return_SqlText(str用户名) + "'";
 
             if (str排序 == Enum_CN_Common.排序.正序.ToString())
             {
-                strWhere = strWhere + " Order By 年份 ASC ";
+                strWhere = strWhere + " Order By Year ASC ";
             }
             else if (str排序 == Enum_CN_Common.排序.倒序.ToString())
             {
-                strWhere = strWhere + " Order By 年份 DESC ";
+                strWhere = strWhere + " Order By Year DESC ";
             }
 
-            dt = SQLServerExecute.Execute_DataTable(strWhere);
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT(
+                "AppKey_SomeDB_Connect_CBEMS_AppService",
+                "basicapp",
+                DbAccessCLS.DB_Pwd, strWhere);
             return dt;
         }
 

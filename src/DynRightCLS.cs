@@ -132,17 +132,17 @@ namespace PELBENOR.AppCommon5
                     && drp更新状态.Text != EnumDrp_CN_Common.通用选项.已完成.ToString())
             {
                 strWhere2 = DB_SqlServer_CommSc.Return_FixCondition(
-                    "更新状态", drp更新状态.Text, Enum_CN_Common.SQL条件类别.文字.ToString());
+                    "UpdateStatus", drp更新状态.Text, Enum_CN_Common.SQL条件类别.文字.ToString());
             }
             else
             {
                 if (drp更新状态.Text == EnumDrp_CN_Common.通用选项.未完成.ToString())
                 {
-                    strWhere2 = " AND (更新状态 in ('','未发布','已发布_未测试','已测试_未部署') ) ";
+                    strWhere2 = " AND (UpdateStatus in ('','未发布','已发布_未测试','已测试_未部署') ) ";
                 }
                 else if (drp更新状态.Text == EnumDrp_CN_Common.通用选项.已完成.ToString())
                 {
-                    strWhere2 = " AND (更新状态 in ('已部署') ) ";
+                    strWhere2 = " AND (UpdateStatus in ('已部署') ) ";
                 }
             }
 

@@ -167,7 +167,7 @@ namespace PELBENOR.AppCommon5
                             @" Where AppProgramModule = '" + Get_SqlText(str应用程序模块) + @"' " +
                             @" AND MenuItemTag = '" + Get_SqlText(str菜单项) + @"' " +
 
-            @" Order By OrderNumber ";
+            @" Order By 排序数值 ";
 
 
 

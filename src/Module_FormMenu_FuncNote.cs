@@ -140,7 +140,7 @@ namespace PELBENOR.AppCommon5
                             @" Where AppProgramModule = '" + Get_SqlText(str应用程序模块) + @"' " +
                             @" AND MenuItemTag = '" + Get_SqlText(str菜单项) + @"' " +
 
-            @" Order By OrderNumber ";
+            @" Order By 排序数值 ";
 
 
             dt = DB_SqlServer_CommSc.Execute_SQL_DT("AppKey_SomeDB_Connect_CBEMS_AppService", "basicapp", DbAccessCLS.DB_Pwd, strSql);

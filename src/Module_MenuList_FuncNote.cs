@@ -112,11 +112,11 @@ namespace PELBENOR.AppCommon5
             string str_SQL = string.Empty;
             DataTable dt = new DataTable();
 
-            // Both filters are quoted text values; the rows come back in ascending OrderNumber.
+            // Both filters are quoted text values; the rows come back in ascending 排序数值.
             str_SQL = " Select * From [0C_" + EnumDBSqlServer_CN_Common.全局库_模块_表名.Global_Module_MenuFuncNote.ToString() + "] " + 
                       " Where AppProgramModule = '" + DbAccessCLS.Escape_Text(str应用程序模块) + "' " +
                       " AND MenuItemTag = '" + DbAccessCLS.Escape_Text(str菜单项) + "' " +
-                      " Order By OrderNumber ";//将记录从小到大进行排序
+                      " Order By 排序数值 ";//将记录从小到大进行排序
             dt = DB_SqlServer_CommSc.Execute_SQL_DT(
                  DbAccessCLS.DB_AppKey,
                  DbAccessCLS.DB_Uid,

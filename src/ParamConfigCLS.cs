@@ -227,7 +227,7 @@ namespace PELBENOR.AppCommon5
             {
                 // Only the first row by OrderNumber is used; with no rows the result is an empty
                 // string.
-                str参数内容 = dt.Rows[0]["参数内容"].ToString();
+                str参数内容 = dt.Rows[0]["ParamContent"].ToString();
             }
             return str参数内容;
         }

@@ -96,7 +96,7 @@ namespace PELBENOR.AppCommon5
             dt00 = DB_SqlServer_CommSc.Execute_SQL_DT(
                 str调用方法,
                 "basicapp",
-                "PASSWORD_PLACEHOLDER",
+                DbAccessCLS.DB_Pwd,
                 strSQL);
 
             return dt00;
@@ -122,7 +122,7 @@ namespace PELBENOR.AppCommon5
             dt00 = DB_SqlServer_CommSc.Execute_SQL_DT(
                 str调用方法,
                 "basicapp",
-                "PASSWORD_PLACEHOLDER",
+                DbAccessCLS.DB_Pwd,
                 strSQL);
 
             return dt00;
@@ -148,7 +148,7 @@ namespace PELBENOR.AppCommon5
             dt00 = DB_SqlServer_CommSc.Execute_SQL_DT(
                 str调用方法,
                 "basicapp",
-                "PASSWORD_PLACEHOLDER",
+                DbAccessCLS.DB_Pwd,
                 strSQL);
 
             return dt00;
@@ -178,7 +178,7 @@ namespace PELBENOR.AppCommon5
             dt00 = DB_SqlServer_CommSc.Execute_SQL_DT(
                 str调用方法,
                 "basicapp",
-                "PASSWORD_PLACEHOLDER",
+                DbAccessCLS.DB_Pwd,
                 strSQL);
 
             if (dt00.Rows.Count > 0)
