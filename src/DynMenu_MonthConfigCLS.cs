@@ -35,7 +35,7 @@ namespace PELBENOR.AppCommon5
             string strM = string.Empty;
             for (int i = 0; i < 12; i++)
             {
-                // The loop index runs 0 to 11, so the months stored are "01" to "12".
+                // The loop index runs 0 to 11; i + 1 gives the months "01" to "12".
                 strM = Time_Common.Return_Month_DoubleStr(i + 1);
                 
                 str_Insert = " Insert into [0C_" + EnumDBSqlServer_CN_Common.全局库_效能_表名.Global_Effect_DynMenu_MonthConfig.ToString() + "] " +
