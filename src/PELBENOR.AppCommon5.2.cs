@@ -521,6 +521,7 @@ namespace PELBENOR.AppCommon5
         private System.Windows.Forms.LinkLabel link版权说明;
         private System.Windows.Forms.Button btn关闭;
         private System.Windows.Forms.LinkLabel link程序更新说明;
+        private System.Windows.Forms.LinkLabel link通用帮助;
 
         private string m_str权利类别 = string.Empty;
         private string m_str应用程序的名称 = string.Empty;
@@ -648,6 +649,7 @@ namespace PELBENOR.AppCommon5
             this.link版权说明 = new System.Windows.Forms.LinkLabel();
             this.btn关闭 = new System.Windows.Forms.Button();
             this.link程序更新说明 = new System.Windows.Forms.LinkLabel();
+            this.link通用帮助 = new System.Windows.Forms.LinkLabel();
             this.SuspendLayout();
             // 
             // link版权说明
@@ -665,7 +667,7 @@ namespace PELBENOR.AppCommon5
             // btn关闭
             // 
             this.btn关闭.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btn关闭.Location = new System.Drawing.Point(54, 135);
+            this.btn关闭.Location = new System.Drawing.Point(54, 177);
             this.btn关闭.Margin = new System.Windows.Forms.Padding(4);
             this.btn关闭.Name = "btn关闭";
             this.btn关闭.Size = new System.Drawing.Size(100, 29);
@@ -674,6 +676,18 @@ namespace PELBENOR.AppCommon5
             this.btn关闭.Text = "关闭";
             this.btn关闭.UseVisualStyleBackColor = true;
             this.btn关闭.Click += new System.EventHandler(this.btn关闭_Click);
+            // 
+            // link通用帮助
+            // 
+            this.link通用帮助.AutoSize = true;
+            this.link通用帮助.Font = new System.Drawing.Font("宋体", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.link通用帮助.Location = new System.Drawing.Point(68, 125);
+            this.link通用帮助.Name = "link通用帮助";
+            this.link通用帮助.Size = new System.Drawing.Size(71, 15);
+            this.link通用帮助.TabIndex = 2;
+            this.link通用帮助.TabStop = true;
+            this.link通用帮助.Text = "通用帮助";
+            this.link通用帮助.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.link通用帮助_LinkClicked);
             // 
             // link程序更新说明
             // 
@@ -691,7 +705,8 @@ namespace PELBENOR.AppCommon5
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(214, 202);
+            this.ClientSize = new System.Drawing.Size(214, 244);
+            this.Controls.Add(this.link通用帮助);
             this.Controls.Add(this.link程序更新说明);
             this.Controls.Add(this.btn关闭);
             this.Controls.Add(this.link版权说明);
