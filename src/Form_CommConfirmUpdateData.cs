@@ -296,8 +296,8 @@ namespace PELBENOR.AppCommon5
 
             // intRowIndex now equals the number of rows in the data table, so an empty table shows
             // 0.
-            this.lbl列数据条数.Text = string.Format("列数据条数：" + intRowIndex.ToString()
-                + " 条，\n修改成的内容为：“" + this.m_str修改成的列内容 + "”。");
+            this.lbl列数据条数.Text = "列数据条数：" + intRowIndex.ToString()
+                + " 条，\n修改成的内容为：“" + this.m_str修改成的列内容 + "”。";
         }
 
         /*****
