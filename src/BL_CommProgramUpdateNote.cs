@@ -17,7 +17,7 @@ namespace PELBENOR.AppCommon5
             using (SqlConnection conn = new SqlConnection(SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword)))
             using (SqlCommand cmd = new SqlCommand())
             {
-                string strSQL = " Select ID, UpdateVersion, UpdateContent, UpdateDate From [" + strTableName.Replace("]", "]]") + "] " +
+                string strSQL = " Select ID, UpdateVersion, UpdateContent, UpdateDate From [" + DbAccessCLS.Escape_Name(strTableName) + "] " +
                                 " Where ProgramName = @ProgramName";
                 cmd.Parameters.AddWithValue("@ProgramName", str程序名称);
                 if (str版本号 != string.Empty)

@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-
 namespace PELBENOR.AppCommon5
 {
     /// <summary>
@@ -14,7 +12,7 @@ namespace PELBENOR.AppCommon5
         {
             if (strCategory.Trim() == string.Empty || strCategory == EnumDrp_CN_Common.单一的默认选项.请选择.ToString())
             {
-                MessageBox.Show("请选择类别！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MsgExecute_CN_Common.Show_Error_Info("请选择类别！");
                 return true;
             }
             return false;
@@ -27,7 +25,7 @@ namespace PELBENOR.AppCommon5
         {
             if (strContent.Trim() == string.Empty)
             {
-                MessageBox.Show("内容不能为空！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MsgExecute_CN_Common.Show_Error_Info("内容不能为空！");
                 return true;
             }
             return false;

@@ -23,7 +23,7 @@ namespace PELBENOR.AppCommon5
                     cmd.Parameters.AddWithValue(strName, int.Parse(strID.Trim()));
                     lstParam.Add(strName);
                 }
-                cmd.CommandText = " Delete From [" + strTableName.Replace("]", "]]") + "] Where ID in (" + string.Join(",", lstParam) + ")";
+                cmd.CommandText = " Delete From [" + DbAccessCLS.Escape_Name(strTableName) + "] Where ID in (" + string.Join(",", lstParam) + ")";
                 cmd.Connection = conn;
                 conn.Open();
                 return cmd.ExecuteNonQuery();
