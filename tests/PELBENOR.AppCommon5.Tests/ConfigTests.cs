@@ -10,19 +10,9 @@ namespace PELBENOR.AppCommon5.Tests
     /// <summary>Configuration and business-table jobs C1-C10, against the SQL Server stand-in.</summary>
     public class ConfigTests
     {
-        private static DataTable Dt(string sql)
-        {
-            return DB_SqlServer_CommSc.Execute_SQL_DT(Ui.AppKey, "basicapp", Ui.Pwd, sql);
-        }
-
         private static int LastId(string table)
         {
-            return Convert.ToInt32(Dt("Select Max(ID) From [" + table + "]").Rows[0][0]);
-        }
-
-        private static string[] Col(DataTable dt, string column)
-        {
-            return dt.Rows.Cast<DataRow>().Select(r => r[column].ToString()).ToArray();
+            return Convert.ToInt32(Ui.Rows("Select Max(ID) From [" + table + "]").Rows[0][0]);
         }
 
         private static ComboBox Combo(string text)
@@ -36,13 +26,13 @@ namespace PELBENOR.AppCommon5.Tests
             foreach (string v in new[] { "'C1甲','是',2,''", "'C1乙','否',1,''", "'C1丙','是',3,'要点'" })
                 Ui.Sql("Insert into [0C_Global_Judge_Category] (AppProgramModule,CategoryDiff,CategoryContent,IsDisplay,OrderNumber,Remark,RightDiff) Values('C1模块','C1类别'," + v + ",'公开的')");
             DataTable shown = CategoryConfigCLS.Get_CategoryConfig_Content("C1模块", "C1类别", "是", "", "", "");
-            Assert.Equal(new[] { "C1甲", "C1丙" }, Col(shown, "CategoryContent"));
-            Assert.Equal(new[] { "C1丙" }, Col(CategoryConfigCLS.Get_CategoryConfig_Content("C1模块", "C1类别", "全部", "", "要", ""), "CategoryContent"));
-            Assert.Equal(new[] { "C1乙" }, Col(CategoryConfigCLS.Get_CategoryConfig_Content("C1模块", "C1类别", "否", "乙", "", ""), "CategoryContent"));
+            Assert.Equal(new[] { "C1甲", "C1丙" }, Ui.Values(shown, "CategoryContent"));
+            Assert.Equal(new[] { "C1丙" }, Ui.Values(CategoryConfigCLS.Get_CategoryConfig_Content("C1模块", "C1类别", "全部", "", "要", ""), "CategoryContent"));
+            Assert.Equal(new[] { "C1乙" }, Ui.Values(CategoryConfigCLS.Get_CategoryConfig_Content("C1模块", "C1类别", "否", "乙", "", ""), "CategoryContent"));
 
             foreach (string v in new[] { "'C1待办','是',2", "'C1作废','否',1", "'C1完成','是',1" })
                 Ui.Sql("Insert into [0C_Global_Judge_Status] (AppProgramModule,StatusDiff,StatusContent,IsDisplay,OrderNumber,StatusGroup) Values('C1模块','C1状态'," + v + ",'其他_单项')");
-            Assert.Equal(new[] { "C1完成", "C1待办" }, Col(StatusConfigCLS.Get_StatusConfig_Drp_DT("C1模块", "C1状态"), "StatusContent"));
+            Assert.Equal(new[] { "C1完成", "C1待办" }, Ui.Values(StatusConfigCLS.Get_StatusConfig_Drp_DT("C1模块", "C1状态"), "StatusContent"));
 
             Ui.Sql("Insert into [0C_Global_Judge_Workflow] (AppProgramModule,WorkflowDiff,WorkflowContent,IsDisplay,OrderNumber) Values('C1模块','C1流转','C1审核','是',1)");
             int workflowId = LastId("0C_Global_Judge_Workflow");
@@ -52,8 +42,8 @@ namespace PELBENOR.AppCommon5.Tests
 
             foreach (string v in new[] { "'C1文件','二级菜单',2", "'C1编辑','三级菜单',1" })
                 Ui.Sql("Insert into [全局_决策_菜单项表] (应用程序模块,菜单区分,菜单项内容,菜单级别,排序数值,是否显示) Values('C1模块','C1菜单'," + v + ",'是')");
-            Assert.Equal(new[] { "C1编辑", "C1文件" }, Col(MenuItemConfigCLS.Get_MenuItemConfig_Content("C1模块", "C1菜单", "全部", "", "", ""), "菜单项内容"));
-            Assert.Equal(new[] { "C1文件" }, Col(MenuItemConfigCLS.Get_MenuItemConfig_Drp_DT("C1模块", "C1菜单", "二级菜单"), "菜单项内容"));
+            Assert.Equal(new[] { "C1编辑", "C1文件" }, Ui.Values(MenuItemConfigCLS.Get_MenuItemConfig_Content("C1模块", "C1菜单", "全部", "", "", ""), "菜单项内容"));
+            Assert.Equal(new[] { "C1文件" }, Ui.Values(MenuItemConfigCLS.Get_MenuItemConfig_Drp_DT("C1模块", "C1菜单", "二级菜单"), "菜单项内容"));
 
             DataGridView dgv = new DataGridView();
             CategoryConfigCLS.Create_CategoryConfig_ColumnData(dgv);
@@ -86,15 +76,15 @@ namespace PELBENOR.AppCommon5.Tests
             Assert.False(DynMenuNode_NumConfigCLS.Get_DisplayFlag("C3模块", "C3用户", "月"));
 
             DynMenu_MonthConfigCLS.Add_Month_12_DefaultValue("C3模块", "C3用户");
-            Assert.Equal(Enumerable.Range(1, 12).Select(m => m.ToString("00")), Col(DynMenu_MonthConfigCLS.Get_MonthConfig_Content("C3模块", "C3用户"), "Month"));
+            Assert.Equal(Enumerable.Range(1, 12).Select(m => m.ToString("00")), Ui.Values(DynMenu_MonthConfigCLS.Get_MonthConfig_Content("C3模块", "C3用户"), "Month"));
             Ui.Sql("Update [0C_Global_Effect_DynMenu_MonthConfig] Set IsDisplay = '是' Where AppProgramModule = 'C3模块' AND Month in ('03','11')");
-            Assert.Equal(new[] { "11", "03" }, Col(DynMenu_MonthConfigCLS.Get_JudgeMonth_DT("C3模块", "C3用户", "倒序"), "Month"));
+            Assert.Equal(new[] { "11", "03" }, Ui.Values(DynMenu_MonthConfigCLS.Get_JudgeMonth_DT("C3模块", "C3用户", "倒序"), "Month"));
 
             foreach (int y in new[] { 2025, 2026 })
                 Ui.Sql("Insert into [0C_Global_Effect_DynMenu_YearConfig] (AppProgramModule,UserName,Year,IsDisplay,Remark) Values('C3模块','C3用户'," + y + ",'否','')");
             // Called first, with no connection left by an earlier call.
             SQLServerExecute.ConnectString = string.Empty;
-            Assert.Equal(new[] { "2026", "2025" }, Col(DynMenu_YearConfigCLS.Get_AllYear_DT("C3模块", "C3用户", "倒序"), "Year"));
+            Assert.Equal(new[] { "2026", "2025" }, Ui.Values(DynMenu_YearConfigCLS.Get_AllYear_DT("C3模块", "C3用户", "倒序"), "Year"));
             SQLServerExecute.ConnectString = string.Empty;
             DataTable months = DynMenu_MonthConfigCLS.Get_AllMonth_DT("C3模块", "C3用户", "正序");
             Assert.Equal(12, months.Rows.Count);
@@ -110,11 +100,11 @@ namespace PELBENOR.AppCommon5.Tests
                 Ui.Sql("Insert into [Global_RES_HumanResource] (SubSys,AppProgramModule,LoginName,LoginPassword,UserStatus,UserName,HumanCategory) Values('C4分系统','" + p[0] + "','c4user','x','开启','C4人员','管理员')");
             }
             const string view = "view_0C_HumanResource_Right";
-            Assert.Equal(new[] { "C4-01", "C4-03" }, Col(DynRightCLS.Get_DYN_Right(Ui.AppKey, view, "c4user", Combo("未完成")), "ProgramCode"));
-            Assert.Equal(new[] { "C4-02" }, Col(DynRightCLS.Get_DYN_Right(Ui.AppKey, view, "c4user", Combo("已完成")), "ProgramCode"));
-            Assert.Equal(new[] { "C4-01" }, Col(DynRightCLS.Get_DYN_Right(Ui.AppKey, view, "c4user", Combo("未发布")), "ProgramCode"));
+            Assert.Equal(new[] { "C4-01", "C4-03" }, Ui.Values(DynRightCLS.Get_DYN_Right(Ui.AppKey, view, "c4user", Combo("未完成")), "ProgramCode"));
+            Assert.Equal(new[] { "C4-02" }, Ui.Values(DynRightCLS.Get_DYN_Right(Ui.AppKey, view, "c4user", Combo("已完成")), "ProgramCode"));
+            Assert.Equal(new[] { "C4-01" }, Ui.Values(DynRightCLS.Get_DYN_Right(Ui.AppKey, view, "c4user", Combo("未发布")), "ProgramCode"));
             Assert.Equal(3, DynRightCLS.Get_DYN_Right(Ui.AppKey, view, "c4user", Combo("全部")).Rows.Count);
-            Assert.Equal(new[] { "C4-01", "C4-02", "C4-03" }, Col(ShareDataCLS.Get_DYN_Right("C4人员", "view_ShareData_HumanResource_Right"), "程序编码"));
+            Assert.Equal(new[] { "C4-01", "C4-02", "C4-03" }, Ui.Values(ShareDataCLS.Get_DYN_Right("C4人员", "view_ShareData_HumanResource_Right"), "程序编码"));
         }
 
         [Fact]
@@ -152,7 +142,7 @@ namespace PELBENOR.AppCommon5.Tests
             string id2 = MonitorWorkDataCLS.Add_AppProgramModule_CommLoginInfo(t.AddHours(2), "00-11-22-33-44-55");
             MonitorWorkDataCLS.Update_AppProgramModule_CommCloseInfo(id2, t.AddHours(2), t.AddHours(2.5));
 
-            DataRow row = Dt("Select * From [0T_CommWork_Monitor_RunProgram_WorkData] Where ID = " + id2).Rows[0];
+            DataRow row = Ui.Rows("Select * From [0T_CommWork_Monitor_RunProgram_WorkData] Where ID = " + id2).Rows[0];
             Assert.NotEqual(id1, id2);
             Assert.Equal("01:30:00", row["Run_SumTime"]);
             Assert.Equal(2, Convert.ToInt32(row["Login_SumNum"]));
@@ -165,9 +155,9 @@ namespace PELBENOR.AppCommon5.Tests
             DateTime t = new DateTime(2026, 3, 2, 1, 0, 0);
             PlanManageCLS.Record_RunPlanInfo("C7-01", "C7计划", t, t.AddMinutes(5), "完成", "自动", "成功", "");
             PlanManageCLS.Record_RunPlanInfo("C7-01", "C7计划", t.AddDays(1), t.AddDays(1).AddMinutes(2), "完成", "自动", "成功", "");
-            DataTable dt = Dt("Select * From [0P_Plan_RunRecord] Where ProgramCode = 'C7-01' Order By ID");
-            Assert.Equal(new[] { "1", "2" }, Col(dt, "Run_SumNum"));
-            Assert.Equal(new[] { "00:05:00", "00:07:00" }, Col(dt, "Run_SumTime"));
+            DataTable dt = Ui.Rows("Select * From [0P_Plan_RunRecord] Where ProgramCode = 'C7-01' Order By ID");
+            Assert.Equal(new[] { "1", "2" }, Ui.Values(dt, "Run_SumNum"));
+            Assert.Equal(new[] { "00:05:00", "00:07:00" }, Ui.Values(dt, "Run_SumTime"));
         }
 
         [Fact]
@@ -212,8 +202,8 @@ namespace PELBENOR.AppCommon5.Tests
             dt.Columns.Add("合计数值");
             SumDataCLS.Return_SelectDataSum(dt, 0, "数量", "整型", "12.6");
             SumDataCLS.Return_SelectDataSum(dt, 1, "金额", "两位小数", "3.14159");
-            Assert.Equal(new[] { "数量", "金额" }, Col(dt, "列名称"));
-            Assert.Equal(new[] { "13", "3.14" }, Col(dt, "合计数值"));
+            Assert.Equal(new[] { "数量", "金额" }, Ui.Values(dt, "列名称"));
+            Assert.Equal(new[] { "13", "3.14" }, Ui.Values(dt, "合计数值"));
         }
     }
 }

@@ -20,7 +20,7 @@ namespace PELBENOR.AppCommon5.Tests
             }
         }
 
-        private static List<string> Names(DataTable dt) => dt.Rows.Cast<DataRow>().Select(r => r["Name"].ToString()).ToList();
+        private static List<string> Names(DataTable dt) => Ui.Values(dt, "Name");
 
         [Fact]
         public void D1_RunSqlTextThroughBothEntryPoints()

@@ -54,8 +54,7 @@ namespace PELBENOR.AppCommon5.Tests
 
         private static List<string> Items(string table)
         {
-            DataTable dt = DB_SqlServer_CommSc.Execute_SQL_DT(Ui.AppKey, "basicapp", Ui.Pwd, "Select Item From [" + table + "] Order By ID");
-            return dt.Rows.Cast<DataRow>().Select(r => r["Item"].ToString()).ToList();
+            return Ui.Values(Ui.Rows("Select Item From [" + table + "] Order By ID"), "Item");
         }
 
         [Fact]

@@ -76,7 +76,7 @@ namespace PELBENOR.AppCommon5.Tests
                 Assert.Throws<FileNotFoundException>(() => Safe_Common.Judge_SafeCode("L3测试.scp", "L3测试")));
             Assert.Empty(boxes);
 
-            DataTable dt = DB_SqlServer_CommSc.Execute_SQL_DT(Ui.AppKey, "basicapp", Ui.Pwd, "Select AppRecord From [0A_AppDB_AppToDo] Where ID = 1");
+            DataTable dt = Ui.Rows("Select AppRecord From [0A_AppDB_AppToDo] Where ID = 1");
             Assert.Equal("ABC", dt.Rows[0]["AppRecord"].ToString());
         }
     }

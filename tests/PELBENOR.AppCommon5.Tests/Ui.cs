@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -22,12 +24,11 @@ namespace PELBENOR.AppCommon5.Tests
         public static List<string> Boxes(Action action, DialogResult answer = DialogResult.OK, Action<Form> onModal = null)
         {
             List<string> texts = new List<string>();
-            HashSet<Form> seen = new HashSet<Form>();
-            foreach (Form f in Application.OpenForms) seen.Add(f);
+            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (f.GetType().Name == "MessageBoxForm")
                     {
@@ -46,11 +47,6 @@ namespace PELBENOR.AppCommon5.Tests
             return texts;
         }
 
-        private static IEnumerable<Form> Cast(this FormCollection forms)
-        {
-            foreach (Form f in forms) yield return f;
-        }
-
         /// <summary>Runs the SQL on the stand-in through the library's own entry point.</summary>
         public static int Sql(string sql)
         {
@@ -58,9 +54,15 @@ namespace PELBENOR.AppCommon5.Tests
         }
 
         /// <summary>Reads rows from the stand-in through the library's own entry point.</summary>
-        public static System.Data.DataTable Rows(string sql)
+        public static DataTable Rows(string sql)
         {
             return DB_SqlServer_CommSc.Execute_SQL_DT(AppKey, "basicapp", Pwd, sql);
+        }
+
+        /// <summary>The text of one column of every row, in order.</summary>
+        public static List<string> Values(DataTable dt, string column)
+        {
+            return dt.Rows.Cast<DataRow>().Select(r => r[column].ToString()).ToList();
         }
     }
 }
