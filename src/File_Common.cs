@@ -19,6 +19,9 @@ namespace PELBENOR.AppCommon5
             return Application.StartupPath;
         }
 
+        /// <summary>
+        /// 判断文件是否存在
+        /// </summary>
         public static bool Judge_FileExists(string strPath)
         {
             return File.Exists(strPath);
@@ -32,6 +35,9 @@ namespace PELBENOR.AppCommon5
             return new List<string>(File.ReadAllLines(strPath, Encoding.UTF8));
         }
 
+        /// <summary>
+        /// 创建目录
+        /// </summary>
         public static void Create_Directory(string strPath)
         {
             Directory.CreateDirectory(strPath);
@@ -59,6 +65,9 @@ namespace PELBENOR.AppCommon5
             }
         }
 
+        /// <summary>
+        /// 文件存在时删除
+        /// </summary>
         public static void Delete_File(string strPath)
         {
             if (File.Exists(strPath))

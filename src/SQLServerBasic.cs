@@ -1,4 +1,3 @@
-using System.Configuration;
 using System.Data.SqlClient;
 
 namespace PELBENOR.AppCommon5
@@ -13,7 +12,7 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static string Get_DBConnect(string strAppKey, string strUserName, string strPassword)
         {
-            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(ConfigurationManager.AppSettings[strAppKey] ?? string.Empty);
+            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(Config_Common.Get_KeyValue(strAppKey) ?? string.Empty);
             builder.UserID = strUserName;
             builder.Password = strPassword;
             return builder.ConnectionString;

@@ -1,7 +1,6 @@
 // SqlServerStandIn: a stand-in for SQL Server, used for running and testing PELBENOR.AppCommon5 on this machine.
 // It speaks TDS 7.4 and runs the SQL on SQLite. This file: one SQLite connection per client connection; runs batches
 // statement by statement, binds parameters, keeps CREATE PROCEDURE bodies in the table __procedures and runs them.
-using System.Globalization;
 using Microsoft.Data.Sqlite;
 using SQLitePCL;
 
@@ -58,16 +57,14 @@ public sealed class Engine : IDisposable
         foreach (var (start, end) in SqlText.SplitStatements(toks))
         {
             var stmt = toks.GetRange(start, end - start);
-            var w = SqlText.Words(stmt, 4);
-            bool proc(int i) => w.Count > i && w[i] is "PROC" or "PROCEDURE";
-            if ((w[0] == "CREATE" && (proc(1) || (w.Count > 3 && w[1] == "OR" && w[2] == "ALTER" && proc(3)))) || (w[0] == "ALTER" && proc(1)))
+            var w = SqlText.Words(stmt, 2);
+            if (w[0] == "CREATE" && w.Count > 1 && w[1] is "PROC" or "PROCEDURE")
             {
                 // the procedure body is the rest of the batch
-                DefineProcedure(toks.GetRange(start, toks.Count - start), replace: w[0] == "ALTER" || w[1] == "OR");
+                DefineProcedure(toks.GetRange(start, toks.Count - start));
                 results.Add(new StatementResult());
                 return;
             }
-            if (w[0] == "DROP" && proc(1)) { DropProcedures(stmt); results.Add(new StatementResult()); continue; }
             results.Add(RunStatement(stmt, w[0], args));
         }
     }
@@ -141,9 +138,7 @@ public sealed class Engine : IDisposable
 
     // ---- stored procedures ----
 
-    record ProcParam(string Name, bool HasDefault, object? Default);
-
-    void DefineProcedure(List<Tok> toks, bool replace)
+    void DefineProcedure(List<Tok> toks)
     {
         int i = toks.FindIndex(t => t.IsWord("PROC", "PROCEDURE")) + 1;
         var (name, next) = ReadName(toks, i);
@@ -157,35 +152,15 @@ public sealed class Engine : IDisposable
         if (name == "" || asAt < 0) throw new SqlError(102, "Incorrect syntax near 'PROCEDURE': expected CREATE PROCEDURE name [@p type, ...] AS statement.", 15);
         var ps = SqlText.Join(toks.GetRange(next, asAt - next)).Trim();
         if (ps.StartsWith('(') && ps.EndsWith(')')) ps = ps[1..^1].Trim();
-        var bodyToks = toks.Skip(asAt + 1).ToList();
-        var w = SqlText.Words(bodyToks, 2);
-        var body = SqlText.Join(bodyToks).Trim().TrimEnd(';').Trim();
-        if (w.Count > 0 && w[0] == "BEGIN" && !(w.Count > 1 && w[1] is "TRAN" or "TRANSACTION")
-            && body.StartsWith("BEGIN", StringComparison.OrdinalIgnoreCase) && body.EndsWith("END", StringComparison.OrdinalIgnoreCase))
-            body = body[5..^3].Trim();
-        if (!replace && FindProcedure(name) != null)
+        var body = SqlText.Join(toks.Skip(asAt + 1)).Trim().TrimEnd(';').Trim();
+        if (FindProcedure(name) != null)
             throw new SqlError(2714, $"There is already an object named '{name}' in the database.");
         using var cmd = conn.CreateCommand();
-        cmd.CommandText = "INSERT OR REPLACE INTO __procedures (name, params, body) VALUES ($n, $p, $b)";
+        cmd.CommandText = "INSERT INTO __procedures (name, params, body) VALUES ($n, $p, $b)";
         cmd.Parameters.AddWithValue("$n", name);
         cmd.Parameters.AddWithValue("$p", ps);
         cmd.Parameters.AddWithValue("$b", body);
         cmd.ExecuteNonQuery();
-    }
-
-    void DropProcedures(List<Tok> toks)
-    {
-        var rest = toks.Where(t => !t.Blank).SkipWhile(t => !t.IsWord("PROC", "PROCEDURE")).Skip(1).ToList();
-        bool ifExists = rest.Count > 1 && rest[0].IsWord("IF") && rest[1].IsWord("EXISTS");
-        foreach (var part in SqlText.SplitCommas(rest.Skip(ifExists ? 2 : 0).ToList()))
-        {
-            var name = ReadName(part, 0).Name;
-            using var cmd = conn.CreateCommand();
-            cmd.CommandText = "DELETE FROM __procedures WHERE name = $n";
-            cmd.Parameters.AddWithValue("$n", name);
-            if (cmd.ExecuteNonQuery() == 0 && !ifExists)
-                throw new SqlError(3701, $"Cannot drop the procedure '{name}', because it does not exist or you do not have permission.", 11);
-        }
     }
 
     /// <summary>Reads a possibly qualified name ([dbo].[x], dbo.x, x) starting at i; returns its last part.</summary>
@@ -210,27 +185,10 @@ public sealed class Engine : IDisposable
         return r.Read() ? (r.GetString(0), r.GetString(1)) : null;
     }
 
-    /// <summary>Parses "@a int, @b nvarchar(10) = N'x' OUTPUT" into names and defaults.</summary>
-    static List<ProcParam> ParseParams(string decl)
-    {
-        var list = new List<ProcParam>();
-        foreach (var part in SqlText.SplitCommas(SqlText.Lex(decl)))
-        {
-            var name = part.FirstOrDefault(t => t.Kind == TokKind.Param).Text;
-            if (name == null) continue;
-            int eq = part.FindIndex(t => t.IsPunct('='));
-            if (eq < 0) { list.Add(new ProcParam(name, false, null)); continue; }
-            var lit = SqlText.Join(part.Skip(eq + 1).TakeWhile(t => !t.IsWord("OUTPUT", "OUT", "READONLY"))).Trim();
-            object? value = lit;
-            if (lit.Equals("NULL", StringComparison.OrdinalIgnoreCase)) value = null;
-            else if (lit.StartsWith("N'", StringComparison.OrdinalIgnoreCase)) value = lit[2..^1].Replace("''", "'");
-            else if (lit.StartsWith('\'')) value = lit[1..^1].Replace("''", "'");
-            else if (long.TryParse(lit, NumberStyles.Integer, CultureInfo.InvariantCulture, out var l)) value = l;
-            else if (double.TryParse(lit, NumberStyles.Float, CultureInfo.InvariantCulture, out var d)) value = d;
-            list.Add(new ProcParam(name, true, value));
-        }
-        return list;
-    }
+    /// <summary>The parameter names of a declaration such as "@a int, @b nvarchar(10)".</summary>
+    static List<string> ParseParams(string decl) =>
+        SqlText.SplitCommas(SqlText.Lex(decl)).Select(part => part.FirstOrDefault(t => t.Kind == TokKind.Param).Text)
+            .Where(name => name != null).ToList();
 
     /// <summary>Runs a procedure (sp_executesql or one kept by CREATE PROCEDURE) called by RPC.</summary>
     public void RunProcedure(string name, List<(string Name, object? Value)> rpcArgs, List<StatementResult> results)
@@ -243,7 +201,7 @@ public sealed class Engine : IDisposable
             var declared = rpcArgs.Count > 1 && rpcArgs[1].Value is string ps ? ParseParams(ps) : new();
             for (int i = 2; i < rpcArgs.Count; i++)
             {
-                var n = rpcArgs[i].Name != "" ? rpcArgs[i].Name : i - 2 < declared.Count ? declared[i - 2].Name : "";
+                var n = rpcArgs[i].Name != "" ? rpcArgs[i].Name : i - 2 < declared.Count ? declared[i - 2] : "";
                 args[n] = rpcArgs[i].Value;
             }
             RunBatch(stmt, args, results);
@@ -254,13 +212,10 @@ public sealed class Engine : IDisposable
         for (int i = 0; i < rpcArgs.Count; i++)
         {
             if (rpcArgs[i].Name != "") args[rpcArgs[i].Name] = rpcArgs[i].Value;
-            else if (i < pars.Count) args[pars[i].Name] = rpcArgs[i].Value;
+            else if (i < pars.Count) args[pars[i]] = rpcArgs[i].Value;
         }
-        foreach (var p in pars.Where(p => !args.ContainsKey(p.Name)))
-        {
-            if (!p.HasDefault) throw new SqlError(201, $"Procedure or function '{name}' expects parameter '{p.Name}', which was not supplied.");
-            args[p.Name] = p.Default;
-        }
+        if (pars.FirstOrDefault(p => !args.ContainsKey(p)) is string missing)
+            throw new SqlError(201, $"Procedure or function '{name}' expects parameter '{missing}', which was not supplied.");
         RunBatch(proc.Body, args, results);
     }
 }

@@ -38,7 +38,7 @@ public static class SqlText
             if (char.IsWhiteSpace(c)) { while (j < n && char.IsWhiteSpace(s[j])) j++; kind = TokKind.Space; }
             else if (c == '-' && d == '-') { while (j < n && s[j] != '\n') j++; kind = TokKind.Comment; }
             else if (c == '/' && d == '*') { j = s.IndexOf("*/", i + 2, StringComparison.Ordinal); j = j < 0 ? n : j + 2; kind = TokKind.Comment; }
-            else if (c is '\'' or '[' or '"' or '`')
+            else if (c is '\'' or '[' or '"')
             {
                 char close = c == '[' ? ']' : c;
                 while (j < n && !(s[j] == close && !(j + 1 < n && s[j + 1] == close))) j += s[j] == close ? 2 : 1;
@@ -135,22 +135,14 @@ public static class SqlText
             }
             else if (t.IsWord("SELECT"))
             {
-                // SELECT [DISTINCT|ALL] TOP n | TOP (n)
-                int j = Next(toks, i + 1);
-                if (j < toks.Count && toks[j].IsWord("DISTINCT", "ALL")) j = Next(toks, j + 1);
-                if (j < toks.Count && toks[j].IsWord("TOP"))
+                // SELECT TOP n
+                int j = Next(toks, i + 1), a = Next(toks, j + 1);
+                if (j < toks.Count && toks[j].IsWord("TOP") && a < toks.Count && toks[a].Kind == TokKind.Number)
                 {
-                    int a = Next(toks, j + 1);
-                    bool paren = a < toks.Count && toks[a].IsPunct('(');
-                    if (paren) a = Next(toks, a + 1);
-                    int b = paren ? Next(toks, a + 1) : a;
-                    if (a < toks.Count && toks[a].Kind is TokKind.Number or TokKind.Param && (!paren || (b < toks.Count && toks[b].IsPunct(')'))))
-                    {
-                        limits[depth] = toks[a].Text;
-                        for (int x = i; x < j; x++) outp.Add(toks[x]);
-                        i = b; // drop TOP ... n
-                        continue;
-                    }
+                    limits[depth] = toks[a].Text;
+                    outp.Add(t);
+                    i = a; // drop TOP n
+                    continue;
                 }
             }
             else if (t.IsWord("TRUNCATE") && (k = Next(toks, i + 1)) < toks.Count && toks[k].IsWord("TABLE"))
@@ -173,8 +165,7 @@ public static class SqlText
                 i = k;
                 continue;
             }
-            else if ((t.IsWord("int") || (t.Kind == TokKind.Quoted && t.Name.Equals("int", StringComparison.OrdinalIgnoreCase)))
-                     && IdentityPrimaryKey(toks, i + 1) is int end)
+            else if (t.IsWord("int") && IdentityPrimaryKey(toks, i + 1) is int end)
             {
                 outp.Add(new Tok(TokKind.Word, "INTEGER PRIMARY KEY AUTOINCREMENT"));
                 i = end;
@@ -193,7 +184,7 @@ public static class SqlText
         return sql;
     }
 
-    /// <summary>After "int": IDENTITY [(a,b)] [NOT NULL] PRIMARY KEY [CLUSTERED]; returns the last token index or null.</summary>
+    /// <summary>After "int": IDENTITY [(a,b)] PRIMARY KEY; returns the index of KEY or null.</summary>
     static int? IdentityPrimaryKey(List<Tok> toks, int i)
     {
         i = Next(toks, i);
@@ -204,11 +195,8 @@ public static class SqlText
             while (i < toks.Count && !toks[i].IsPunct(')')) i++;
             i = Next(toks, i + 1);
         }
-        if (i < toks.Count && toks[i].IsWord("NOT")) i = Next(toks, Next(toks, i + 1) + 1);
         if (i >= toks.Count || !toks[i].IsWord("PRIMARY")) return null;
         i = Next(toks, i + 1);
-        if (i >= toks.Count || !toks[i].IsWord("KEY")) return null;
-        int j = Next(toks, i + 1);
-        return j < toks.Count && toks[j].IsWord("CLUSTERED", "NONCLUSTERED") ? j : i;
+        return i < toks.Count && toks[i].IsWord("KEY") ? i : null;
     }
 }

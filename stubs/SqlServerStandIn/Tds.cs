@@ -1,6 +1,6 @@
 // SqlServerStandIn: a stand-in for SQL Server, used for running and testing PELBENOR.AppCommon5 on this machine.
 // It speaks TDS 7.4 and runs the SQL on SQLite. This file: the TDS side of one client connection (PRELOGIN, LOGIN7,
-// SQL_BATCH, RPC, transaction manager requests, ATTENTION) and the reply tokens. See shared/TDS-NOTES.md.
+// SQL_BATCH, RPC, transaction manager requests, ATTENTION) and the reply tokens.
 using System.Buffers.Binary;
 using System.Globalization;
 using System.Net.Sockets;
@@ -130,7 +130,7 @@ public sealed class TdsConnection(TcpClient client, string dbPath, Dictionary<st
         packetSize = requested is >= 512 and <= 32767 ? requested : 4096;
 
         var b = new TdsBuf();
-        b.Token(0xAD, t => { t.U8(1); t.Bytes([0x74, 0x00, 0x00, 0x04]); t.BVarChar("Microsoft SQL Server"); t.Bytes([16, 0, 0x03, 0xE8]); });
+        b.Token(0xAD, t => { t.U8(1); t.Bytes([0x74, 0x00, 0x00, 0x04]); t.BVarChar("SqlServerStandIn"); t.Bytes([16, 0, 0x03, 0xE8]); });
         b.Token(0xE3, t => { t.U8(1); t.BVarChar(database == "" ? "master" : database); t.BVarChar("master"); });
         b.Token(0xE3, t => { t.U8(7); t.U8(Collation.Length); t.Bytes(Collation); t.U8(0); });
         b.Token(0xE3, t => { t.U8(4); t.BVarChar(packetSize.ToString()); t.BVarChar(oldSize); });

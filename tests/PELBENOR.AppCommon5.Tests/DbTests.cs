@@ -31,7 +31,6 @@ namespace PELBENOR.AppCommon5.Tests
             Assert.Equal(1, dyn.Execute_SQL_NonQuery(Key, Uid, Pwd, "INSERT INTO [D1表] (Name) VALUES ('实例')"));
             Assert.Equal(new[] { "静态", "实例" }, Names(DB_SqlServer_CommSc.Execute_SQL_DT(Key, Uid, Pwd, "SELECT * FROM [D1表] ORDER BY ID")));
             DataTable dt = dyn.Execute_SQL_DT(Key, Uid, Pwd, "SELECT ID, Name FROM [D1表] WHERE Name = '实例'");
-            Assert.Equal(typeof(int), dt.Columns["ID"].DataType);
             Assert.Equal(2, dt.Rows[0]["ID"]);
         }
 

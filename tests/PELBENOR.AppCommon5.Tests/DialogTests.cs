@@ -203,7 +203,7 @@ namespace PELBENOR.AppCommon5.Tests
             Assert.Equal("当前：2行，4列", Find<Label>(form, "lbl当前行列值").Text);
 
             ClickMenu(form, "rsm复制_双横线与日期");
-            Assert.Equal(new string('=', 106) + "\n" + DateTime.Now.ToString("yyyy-MM-dd") + "[" + CommUtil.Get_CycleDay() + "]", Clipboard.GetText());
+            Assert.Equal(new string('=', 106) + "\n" + DateTime.Now.ToString("yyyy-MM-dd") + "[星期" + "日一二三四五六"[(int)DateTime.Now.DayOfWeek] + "]", Clipboard.GetText());
             Ui.Boxes(() => form.Close(), DialogResult.Yes);
         }
 
