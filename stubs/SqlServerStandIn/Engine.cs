@@ -1,6 +1,7 @@
 // SqlServerStandIn: a stand-in for SQL Server, used for running and testing PELBENOR.AppCommon5 on this machine.
 // It speaks TDS 7.4 and runs the SQL on SQLite. This file: one SQLite connection per client connection; runs batches
 // statement by statement, binds parameters, keeps CREATE PROCEDURE bodies in the table __procedures and runs them.
+// datetime and date columns get the collation TIME: values that both read as dates compare as points in time.
 using Microsoft.Data.Sqlite;
 using SQLitePCL;
 
@@ -27,12 +28,16 @@ public sealed class SqlError(int number, string message, byte cls = 16) : Except
 
 public sealed class Engine : IDisposable
 {
+    public const string TimeCollation = "TIME";
+
     readonly SqliteConnection conn;
 
     public Engine(string dbPath)
     {
         conn = new SqliteConnection($"Data Source={dbPath};Pooling=False");
         conn.Open();
+        conn.CreateCollation(TimeCollation, (x, y) =>
+            TdsConnection.AsDate(x) is DateTime a && TdsConnection.AsDate(y) is DateTime b ? a.CompareTo(b) : string.CompareOrdinal(x, y));
         Exec("PRAGMA busy_timeout = 30000"); // concurrent connections wait for the lock rather than fail
     }
 

@@ -2,7 +2,8 @@
 // It speaks TDS 7.4 and runs the SQL on SQLite. This file: a small T-SQL lexer, splitting of scripts and batches
 // into statements, and the few rewrites T-SQL needs to run on SQLite (and only these):
 //   TOP n -> LIMIT n, TRUNCATE TABLE -> DELETE FROM, GETDATE() -> datetime('now','localtime'), 1='1' -> 1=1,
-//   int IDENTITY(1,1) PRIMARY KEY -> INTEGER PRIMARY KEY AUTOINCREMENT, (n)varchar(max) -> (n)varchar(4000).
+//   int IDENTITY(1,1) PRIMARY KEY -> INTEGER PRIMARY KEY AUTOINCREMENT, (n)varchar(max) -> (n)varchar(4000),
+//   and in CREATE TABLE a datetime or date column gets COLLATE TIME (Engine).
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -123,6 +124,7 @@ public static class SqlText
         var outp = new List<Tok>();
         var limits = new Dictionary<int, string>(); // paren depth -> pending LIMIT of the SELECT at that depth
         int depth = 0;
+        bool createTable = Words(toks, 2) is ["CREATE", "TABLE"];
         for (int i = 0; i < toks.Count; i++)
         {
             var t = toks[i];
@@ -163,6 +165,13 @@ public static class SqlText
             {
                 outp.Add(new Tok(TokKind.Word, "1=1"));
                 i = k;
+                continue;
+            }
+            else if (createTable && t.IsWord("datetime", "date") && outp.LastOrDefault(o => !o.Blank).Kind is TokKind.Word or TokKind.Quoted
+                     && !((k = Next(toks, i + 1)) < toks.Count && toks[k].IsPunct('(')))
+            {
+                outp.Add(t);
+                outp.Add(new Tok(TokKind.Word, " COLLATE " + Engine.TimeCollation));
                 continue;
             }
             else if (t.IsWord("int") && IdentityPrimaryKey(toks, i + 1) is int end)

@@ -383,7 +383,7 @@ public sealed class TdsConnection(TcpClient client, string dbPath, Dictionary<st
         "yyyy.M.d H:mm:ss", "yyyy.M.d", "yyyyMMdd", "yyyy年M月d日 H:mm:ss", "yyyy年M月d日 H时m分s秒", "yyyy年M月d日",
     ];
 
-    static DateTime? AsDate(object? v)
+    internal static DateTime? AsDate(object? v)
     {
         if (v is not string s) return null;
         s = s.Trim();

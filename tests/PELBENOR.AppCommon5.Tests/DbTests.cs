@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
@@ -125,6 +126,14 @@ namespace PELBENOR.AppCommon5.Tests
             Assert.Equal("D-08", Method_Common.获取_排序编码_程序编码("D8程序", "Global_Version_ProgramModuleControl"));
             Assert.Equal("", Method_Common.获取_排序编码_程序编码("无此程序", "Global_Version_ProgramModuleControl"));
             Assert.Equal("北区,3", Method_Common.Get_Category_OrderCollectCode("D8程序", "地区", "北区"));
+
+            Ui.Sql("CREATE TABLE [D8表] (ID int IDENTITY(1,1) PRIMARY KEY, 当前的用户名 nvarchar(50), 更新时间 datetime)");
+            DateTime time = new DateTime(2026, 3, 6, 8, 5, 9);
+            foreach (DateTime t in new[] { time, time.AddDays(1) })
+            {
+                Ui.Sql("INSERT INTO [D8表] (当前的用户名, 更新时间) VALUES ('D8用户', '" + Time_Common.ChangeTo_YYYY_MM_DD_HHmmss(t.ToString()) + "')");
+            }
+            Assert.Equal("1", Method_Common.获取ID_根据_登录名与更新时间(Key, "D8表", "D8用户", time));
         }
 
         [Fact]
