@@ -26,8 +26,8 @@ namespace PELBENOR.AppCommon5
         }
 
         /// <summary>
-        /// Keeps only digits and commas, so "3, 7;x9" becomes "3,79". The result goes straight into
-        /// an IN list. A value with no digits leaves the list empty.
+        /// Keeps only digits and commas and drops empty entries, so "3, 7;x9," becomes "3,79". The
+        /// result goes straight into an IN list. A value with no digits leaves the list empty.
         /// </summary>
         private static string Return_IdList(string strValue)
         {
@@ -35,7 +35,7 @@ namespace PELBENOR.AppCommon5
             {
                 return null;
             }
-            return new string(strValue.Where(ch => char.IsDigit(ch) || ch == ',').ToArray());
+            return string.Join(",", new string(strValue.Where(ch => char.IsDigit(ch) || ch == ',').ToArray()).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
         }
 
         /// <summary>
@@ -65,9 +65,8 @@ namespace PELBENOR.AppCommon5
                 strWhere2 = " AND IsDisplay = '" + Return_SqlText(str是否显示) + "'";
             }
 
-            // Only an exact empty string skips the ID filter. A null 确定码 still adds the IN clause,
-            // with a null list inside it.
-            if (str确定码 == string.Empty)
+            // A 确定码 that leaves no ID (empty, null, or without digits) skips the ID filter.
+            if (string.IsNullOrEmpty(Return_IdList(str确定码)))
             {
                 strWhere3 = string.Empty;
             }

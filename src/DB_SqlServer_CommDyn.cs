@@ -2,6 +2,7 @@ using System;
 using System.Configuration;//添加了此引用
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Text;
 
 namespace PELBENOR.AppCommon5
@@ -41,20 +42,21 @@ namespace PELBENOR.AppCommon5
             string strConn = string.Empty;
             DataTable dataTable = new DataTable();
             string strSQL = string.Empty;
-            iTimeoutHour = 1;
 
             strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strConn;
 
-            SqlConnection sqlConnection = new SqlConnection(strConn);
-            SqlCommand sqlCommand = new SqlCommand(strProcedureName, sqlConnection);
-            sqlCommand.CommandType = CommandType.StoredProcedure;
-            sqlCommand.CommandTimeout = 3600 * iTimeoutHour;
+            using (SqlConnection sqlConnection = new SqlConnection(strConn))
+            {
+                SqlCommand sqlCommand = new SqlCommand(strProcedureName, sqlConnection);
+                sqlCommand.CommandType = CommandType.StoredProcedure;
+                sqlCommand.CommandTimeout = 3600 * iTimeoutHour;
 
-            sqlConnection.Open();
-            SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(sqlCommand);
-            sqlDataAdapter.Fill(dataTable);
-            sqlConnection.Close();
+                sqlConnection.Open();
+                SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(sqlCommand);
+                sqlDataAdapter.Fill(dataTable);
+                sqlConnection.Close();
+            }
 
             return dataTable;
         }
@@ -68,20 +70,22 @@ namespace PELBENOR.AppCommon5
             strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strConn;
 
-            SqlConnection sqlConnection = new SqlConnection(strConn);
-            SqlCommand sqlCommand = new SqlCommand(strProcedureName, sqlConnection);
-            sqlCommand.CommandType = CommandType.StoredProcedure;
-
-            foreach (SqlParameter sqlParameter in arrSqlParam)
+            using (SqlConnection sqlConnection = new SqlConnection(strConn))
             {
-                sqlCommand.Parameters.Add(sqlParameter);
-            }
+                SqlCommand sqlCommand = new SqlCommand(strProcedureName, sqlConnection);
+                sqlCommand.CommandType = CommandType.StoredProcedure;
 
-            sqlCommand.CommandTimeout = 3600 * iTimeoutHour;
-            sqlConnection.Open();
-            SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(sqlCommand);
-            sqlDataAdapter.Fill(dataTable);
-            sqlConnection.Close();
+                foreach (SqlParameter sqlParameter in arrSqlParam)
+                {
+                    sqlCommand.Parameters.Add(sqlParameter);
+                }
+
+                sqlCommand.CommandTimeout = 3600 * iTimeoutHour;
+                sqlConnection.Open();
+                SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(sqlCommand);
+                sqlDataAdapter.Fill(dataTable);
+                sqlConnection.Close();
+            }
             return dataTable;
         }
         #endregion
@@ -100,15 +104,17 @@ namespace PELBENOR.AppCommon5
 
             strSQL = " Select COUNT(*) AS 计数 From [" + strTableNameOrViewName + "]";
 
-            SqlConnection sqlConnection = new SqlConnection(strConn);
-            SqlCommand sqlCommand = new SqlCommand(strSQL, sqlConnection);
-            sqlCommand.CommandType = CommandType.Text;
-            sqlCommand.CommandTimeout = 3600 * iTimeoutHour;
+            using (SqlConnection sqlConnection = new SqlConnection(strConn))
+            {
+                SqlCommand sqlCommand = new SqlCommand(strSQL, sqlConnection);
+                sqlCommand.CommandType = CommandType.Text;
+                sqlCommand.CommandTimeout = 3600 * iTimeoutHour;
 
-            sqlConnection.Open();
-            SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(sqlCommand);
-            sqlDataAdapter.Fill(dataTable);
-            sqlConnection.Close();
+                sqlConnection.Open();
+                SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(sqlCommand);
+                sqlDataAdapter.Fill(dataTable);
+                sqlConnection.Close();
+            }
             return Convert.ToInt32(dataTable.Rows[0]["计数"]);
         }
 
@@ -121,8 +127,7 @@ namespace PELBENOR.AppCommon5
             strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strConn;
 
-            strWhere = strWhere.Replace("Where", string.Empty);
-            strWhere = strWhere.Replace("where", string.Empty);
+            strWhere = DbAccessCLS.Remove_WhereKeyword(strWhere);
 
             if (strWhere.StartsWith("Where ", StringComparison.Ordinal))
             {
@@ -153,8 +158,7 @@ namespace PELBENOR.AppCommon5
             strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strConn;
 
-            strWhere = strWhere.Replace("Where", string.Empty);
-            strWhere = strWhere.Replace("where", string.Empty);
+            strWhere = DbAccessCLS.Remove_WhereKeyword(strWhere);
 
             strSQL = " Select * From [" + strTableNameOrViewName + "] " + " Where " + strWhere;
 
@@ -171,8 +175,7 @@ namespace PELBENOR.AppCommon5
             strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strConn;
 
-            strWhere = strWhere.Replace("Where", string.Empty);
-            strWhere = strWhere.Replace("where", string.Empty);
+            strWhere = DbAccessCLS.Remove_WhereKeyword(strWhere);
 
             strSQL = " Select * From [" + strTableNameOrViewName + "] " + " Where " + strWhere + " Order By " + strOrderBy;
 
@@ -209,8 +212,7 @@ namespace PELBENOR.AppCommon5
             strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strConn;
 
-            strWhere = strWhere.Replace("Where", string.Empty);
-            strWhere = strWhere.Replace("where", string.Empty);
+            strWhere = DbAccessCLS.Remove_WhereKeyword(strWhere);
 
             strSQL = " Select COUNT(" + strGroupBy_1 + ") AS 计数 From [" + strTableNameOrViewName + "] " +
                      " Where ID in  (Select MIN(ID) AS ID From [" + strTableNameOrViewName + "]  Where " + strWhere +
@@ -249,8 +251,7 @@ namespace PELBENOR.AppCommon5
             strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strConn;
 
-            strWhere = strWhere.Replace("Where", string.Empty);
-            strWhere = strWhere.Replace("where", string.Empty);
+            strWhere = DbAccessCLS.Remove_WhereKeyword(strWhere);
 
             strSQL = " Select * From [" + strTableNameOrViewName + "] " +
                      " Where ID in  (Select MIN(ID) AS ID From [" + strTableNameOrViewName + "]  Where " + strWhere +
@@ -287,8 +288,7 @@ namespace PELBENOR.AppCommon5
             strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strConn;
 
-            strWhere = strWhere.Replace("Where", string.Empty);
-            strWhere = strWhere.Replace("where", string.Empty);
+            strWhere = DbAccessCLS.Remove_WhereKeyword(strWhere);
 
             strSQL = " Select * From [" + strTableNameOrViewName + "] " +
                      " Where ID in  (Select MIN(ID) AS ID From [" + strTableNameOrViewName + "]  Where " + strWhere +
@@ -339,8 +339,7 @@ namespace PELBENOR.AppCommon5
             strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strConn;
 
-            strWhere = strWhere.Replace("Where", string.Empty);
-            strWhere = strWhere.Replace("where", string.Empty);
+            strWhere = DbAccessCLS.Remove_WhereKeyword(strWhere);
 
             sb.Append(" Select * From [" + strTableName + "] " +
                       " Where " + strWhere);
@@ -377,7 +376,15 @@ namespace PELBENOR.AppCommon5
             }
             else if (strSQLConditionType == Enum_CN_Common.SQL条件类别.数值.ToString())
             {
-                strCondition = " AND (" + strFieldName + " = " + strQueryCondition + ") ";
+                decimal dValue;
+                if (decimal.TryParse(strQueryCondition, NumberStyles.Float, CultureInfo.InvariantCulture, out dValue))
+                {
+                    strCondition = " AND (" + strFieldName + " = " + dValue.ToString(CultureInfo.InvariantCulture) + ") ";
+                }
+                else
+                {
+                    strCondition = " AND (" + strFieldName + " = '" + (strQueryCondition ?? string.Empty).Replace("'", "''") + "') ";
+                }
             }
 
             return strCondition;

@@ -71,9 +71,10 @@ namespace PELBENOR.AppCommon5
             string strSQL = string.Empty;
             string read_fkID = string.Empty;
 
-            strSQL = " Select " + str_fkFiledName + " From [" + strTableName + "]  Where ID = " + str_pkID;
+            strSQL = " Select [" + DbAccessCLS.Escape_Name(str_fkFiledName) + "] From [" + strTableName + "]  Where ID = @ID";
 
-            dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT( strAppKey, "basicapp", DbAccessCLS.DB_Pwd, strSQL);
+            SQLServerExecute.ConnectString = SQLServerBasic.Get_DBConnect(strAppKey, "basicapp", DbAccessCLS.DB_Pwd);
+            dt_Read = SQLServerExecute.Execute_DataTable(strSQL, new SqlParameter("@ID", str_pkID));
 
             if (dt_Read.Rows.Count > 0)
             {
@@ -122,9 +123,10 @@ namespace PELBENOR.AppCommon5
                 strCondition = " Where " + strWhere_NoWhere;
             }
 
+            // NULLs sort first in ascending order, so they are put last: the minimum is the smallest value.
             strSQL = " Select TOP 1 [" + strFieldName + "]  From [" + strTableName + "] " +
                      strCondition +
-                     " Order By [" + strFieldName + "] ASC ";
+                     " Order By CASE WHEN [" + strFieldName + "] IS NULL THEN 1 ELSE 0 END, [" + strFieldName + "] ASC ";
 
             dt_Read = DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, "basicapp", DbAccessCLS.DB_Pwd, strSQL);
 

@@ -50,21 +50,24 @@ namespace PELBENOR.AppCommon5
 
             string strSQLConnect = string.Empty;
             int iQueryTimeoutLastHour = 1;
+            iQueryTimeoutLastHour = iTimeoutHour;
 
             strSQLConnect = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strSQLConnect;
 
-            SqlConnection currentConnection = new SqlConnection(strSQLConnect);
-            SqlCommand da = new SqlCommand(strProcedureName, currentConnection);
-            da.CommandType = CommandType.StoredProcedure;
-            da.CommandTimeout = 3600 * (iQueryTimeoutLastHour);
+            using (SqlConnection currentConnection = new SqlConnection(strSQLConnect))
+            {
+                SqlCommand da = new SqlCommand(strProcedureName, currentConnection);
+                da.CommandType = CommandType.StoredProcedure;
+                da.CommandTimeout = 3600 * (iQueryTimeoutLastHour);
 
-            currentConnection.Open();
+                currentConnection.Open();
 
-            SqlDataAdapter ada = new SqlDataAdapter(da);
-            ada.Fill(dtResult);
+                SqlDataAdapter ada = new SqlDataAdapter(da);
+                ada.Fill(dtResult);
 
-            currentConnection.Close();
+                currentConnection.Close();
+            }
 
             return dtResult;
         }
@@ -81,24 +84,26 @@ namespace PELBENOR.AppCommon5
             strSQLConnect = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strSQLConnect;
 
-            SqlConnection currentConnection = new SqlConnection(strSQLConnect);
-            SqlCommand da = new SqlCommand(strProcedureName, currentConnection);
-            da.CommandType = CommandType.StoredProcedure;
-
-            //添加存储过程参数
-            foreach (SqlParameter sqlParam in arrSqlParam)
+            using (SqlConnection currentConnection = new SqlConnection(strSQLConnect))
             {
-                da.Parameters.Add(sqlParam);
+                SqlCommand da = new SqlCommand(strProcedureName, currentConnection);
+                da.CommandType = CommandType.StoredProcedure;
+
+                //添加存储过程参数
+                foreach (SqlParameter sqlParam in arrSqlParam)
+                {
+                    da.Parameters.Add(sqlParam);
+                }
+
+                da.CommandTimeout = 3600 * (iQueryTimeoutLastHour);
+
+                currentConnection.Open();
+
+                SqlDataAdapter ada = new SqlDataAdapter(da);
+                ada.Fill(dtResult);
+
+                currentConnection.Close();
             }
-
-            da.CommandTimeout = 3600 * (iQueryTimeoutLastHour);
-
-            currentConnection.Open();
-
-            SqlDataAdapter ada = new SqlDataAdapter(da);
-            ada.Fill(dtResult);
-
-            currentConnection.Close();
 
             return dtResult;
         }
@@ -121,17 +126,19 @@ namespace PELBENOR.AppCommon5
             //获取数据集信息
             string strSQL = " Select COUNT(*) AS 计数 From [" + Escape_BracketName(strTableNameOrViewName) + "]";
 
-            SqlConnection currentConnection = new SqlConnection(strSQLConnect);
-            SqlCommand da = new SqlCommand(strSQL, currentConnection);
-            da.CommandType = CommandType.Text;
-            da.CommandTimeout = 3600 * (iQueryTimeoutLastHour);
+            using (SqlConnection currentConnection = new SqlConnection(strSQLConnect))
+            {
+                SqlCommand da = new SqlCommand(strSQL, currentConnection);
+                da.CommandType = CommandType.Text;
+                da.CommandTimeout = 3600 * (iQueryTimeoutLastHour);
 
-            currentConnection.Open();
+                currentConnection.Open();
 
-            SqlDataAdapter ada = new SqlDataAdapter(da);
-            ada.Fill(dtResult);
+                SqlDataAdapter ada = new SqlDataAdapter(da);
+                ada.Fill(dtResult);
 
-            currentConnection.Close();
+                currentConnection.Close();
+            }
 
             return Convert.ToInt32(dtResult.Rows[0]["计数"]);
         }
@@ -146,8 +153,7 @@ namespace PELBENOR.AppCommon5
             strSQLConnect = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strSQLConnect;
 
-            strWhere = strWhere.Replace("Where", string.Empty);
-            strWhere = strWhere.Replace("where", string.Empty);
+            strWhere = DbAccessCLS.Remove_WhereKeyword(strWhere);
 
             //获取数据集信息
             if (strWhere.StartsWith("Where "))
@@ -178,8 +184,7 @@ namespace PELBENOR.AppCommon5
             strSQLConnect = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strSQLConnect;
 
-            strWhere = strWhere.Replace("Where", string.Empty);
-            strWhere = strWhere.Replace("where", string.Empty);
+            strWhere = DbAccessCLS.Remove_WhereKeyword(strWhere);
 
             //获取数据集信息
             strSQL = " Select * From [" + Escape_BracketName(strTableNameOrViewName) + "]  Where " + strWhere;
@@ -199,8 +204,7 @@ namespace PELBENOR.AppCommon5
             strSQLConnect = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strSQLConnect;
 
-            strWhere = strWhere.Replace("Where", string.Empty);
-            strWhere = strWhere.Replace("where", string.Empty);
+            strWhere = DbAccessCLS.Remove_WhereKeyword(strWhere);
 
             //获取数据集信息
             strSQL = " Select * From [" + Escape_BracketName(strTableNameOrViewName) + "]  Where " + strWhere + " Order By " + strOrderBy;
@@ -240,8 +244,7 @@ namespace PELBENOR.AppCommon5
             strSQLConnect = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strSQLConnect;
 
-            strWhere = strWhere.Replace("Where", string.Empty);
-            strWhere = strWhere.Replace("where", string.Empty);
+            strWhere = DbAccessCLS.Remove_WhereKeyword(strWhere);
 
             //写SQL语句
             strSQL = " Select COUNT(" + strGroupBy_1 + ") AS 计数 From [" + Escape_BracketName(strTableNameOrViewName) + "]  Where ID in  (Select MIN(ID) AS ID From [" + Escape_BracketName(strTableNameOrViewName) + "]  Where " + strWhere + " Group By " + strGroupBy_1 + ")";
@@ -281,8 +284,7 @@ namespace PELBENOR.AppCommon5
             strSQLConnect = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strSQLConnect;
 
-            strWhere = strWhere.Replace("Where", string.Empty);
-            strWhere = strWhere.Replace("where", string.Empty);
+            strWhere = DbAccessCLS.Remove_WhereKeyword(strWhere);
 
             //写SQL语句
             strSQL = " Select * From [" + Escape_BracketName(strTableNameOrViewName) + "]  Where ID in  (Select MIN(ID) AS ID From [" + Escape_BracketName(strTableNameOrViewName) + "]  Where " + strWhere + " Group By " + strGroupBy_1 + ")";
@@ -322,8 +324,7 @@ namespace PELBENOR.AppCommon5
             strSQLConnect = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strSQLConnect;
 
-            strWhere = strWhere.Replace("Where", string.Empty);
-            strWhere = strWhere.Replace("where", string.Empty);
+            strWhere = DbAccessCLS.Remove_WhereKeyword(strWhere);
 
             //写SQL语句
             strSQL = " Select * From [" + Escape_BracketName(strTableNameOrViewName) + "]  Where ID in  (Select MIN(ID) AS ID From [" + Escape_BracketName(strTableNameOrViewName) + "]  Where " + strWhere + " Group By " + strGroupBy_1 + ") Order By " + strOrderBy;
@@ -369,8 +370,7 @@ namespace PELBENOR.AppCommon5
             strSQLConnect = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strSQLConnect;
 
-            strWhere = strWhere.Replace("Where", string.Empty);
-            strWhere = strWhere.Replace("where", string.Empty);
+            strWhere = DbAccessCLS.Remove_WhereKeyword(strWhere);
 
             strbSQL.Append(" Select * From [" + Escape_BracketName(strTableName) + "]  Where " + strWhere);
             if (strQueryContent != string.Empty)

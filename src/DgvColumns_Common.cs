@@ -17,7 +17,7 @@ namespace PELBENOR.AppCommon5
             //写SQL语句
             string strSQL = string.Empty;
 
-            strSQL = " Update [" + (strTableName ?? string.Empty).Replace("]", "]]") + "]  Set [" + (strFieldName ?? string.Empty).Replace("]", "]]") + "]='" + (strUpdateContent ?? string.Empty).Replace("'", "''") + "' Where [" + (strFieldName ?? string.Empty).Replace("]", "]]") + "] like  '%" + (strContainContent ?? string.Empty).Replace("'", "''") + "%'";
+            strSQL = " Update [" + (strTableName ?? string.Empty).Replace("]", "]]") + "]  Set [" + (strFieldName ?? string.Empty).Replace("]", "]]") + "]='" + (strUpdateContent ?? string.Empty).Replace("'", "''") + "' Where [" + (strFieldName ?? string.Empty).Replace("]", "]]") + "] like  '%" + DbAccessCLS.Escape_LikeText(strContainContent) + "%' ESCAPE '\\'";
 
             iAffectCount = DB_SqlServer_CommSc.Execute_SQL_NonQuery(strAppKey, "basicapp", DbAccessCLS.DB_Pwd, strSQL);
             if (iAffectCount >= 0)

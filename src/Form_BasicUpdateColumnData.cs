@@ -191,13 +191,13 @@ namespace PELBENOR.AppCommon5
             // Doubling ] keeps the names inside their brackets, e.g. a]b becomes [a]]b].
             string str列名 = this.drp列名称.Text.Replace("]", "]]");
             string str表名 = m_str表名.Replace("]", "]]");
-            // Doubling ' keeps the text inside the literal, e.g. O'Neil becomes '%O''Neil%'. The %
-            // and _ characters the user types keep their LIKE meaning.
-            string str包含内容 = this.txt列中包含的内容.Text.Trim().Replace("'", "''");
+            // Doubling ' keeps the text inside the literal, e.g. O'Neil becomes '%O''Neil%'. The %,
+            // _ and [ characters the user types are escaped, so they match as typed.
+            string str包含内容 = DbAccessCLS.Escape_LikeText(this.txt列中包含的内容.Text.Trim());
 
             // The table must have an ID column, and the text may match anywhere in the column
             // value.
-            str_SQL语句 = " Select ID,[" + str列名 + "]  From [" + str表名 + "] Where [" + str列名 + "] like  '%" + str包含内容 + "%'";
+            str_SQL语句 = " Select ID,[" + str列名 + "]  From [" + str表名 + "] Where [" + str列名 + "] like  '%" + str包含内容 + "%' ESCAPE '\\'";
             p_dt列数据表 = DB_SqlServer_CommSc.Execute_SQL_DT(m_strAppKey_Connect, DbAccessCLS.DB_Uid, DbAccessCLS.DB_Pwd, str_SQL语句);
 
             // Runs only after p_dt列数据表 holds the matching rows.

@@ -218,11 +218,11 @@ namespace PELBENOR.AppCommon5
 
             // 检索 符合条件的数据
 
-            str_SQL = " Select ID,[" + m_lstField[m_iDrpSelectedIndex - 1] + "]  From [" + m_str表名 + "] Where [" + m_lstField[m_iDrpSelectedIndex - 1] + "] like  '%" + txt列中包含的内容.Text.Trim().Replace("'", "''") + "%'";
+            str_SQL = " Select ID,[" + m_lstField[m_iDrpSelectedIndex - 1] + "]  From [" + m_str表名 + "] Where [" + m_lstField[m_iDrpSelectedIndex - 1] + "] like  '%" + DbAccessCLS.Escape_LikeText(txt列中包含的内容.Text.Trim()) + "%' ESCAPE '\\'";
 
-            // Table and column names are wrapped in brackets, and quotes in the match text are
-            // doubled. For example, O'Neil becomes like '%O''Neil%', which matches the text
-            // anywhere in the column.
+            // Table and column names are wrapped in brackets, quotes in the match text are
+            // doubled and its % _ [ escaped. For example, O'Neil becomes like '%O''Neil%', which
+            // matches the text anywhere in the column.
             dt_修改列数据 = DB_SqlServer_CommSc.Execute_SQL_DT(m_strAppKey_Connect, "basicapp", DbAccessCLS.DB_Pwd, str_SQL);
 
             // 确认修改数据

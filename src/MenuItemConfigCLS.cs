@@ -54,9 +54,8 @@ namespace PELBENOR.AppCommon5
                 str是否显示Condition = @" AND 是否显示 = '" + Get_SqlText(str是否显示) + @"'";
             }
 
-            // An empty code string means no ID filter. A null code is not equal to empty, so it
-            // reaches Get_SqlIDList and ends up as an empty "ID in ()" list.
-            if (str确定码 == string.Empty)
+            // A code string that leaves no ID (empty, null, only spaces or commas) means no ID filter.
+            if (Get_SqlIDList(str确定码) == string.Empty)
             {
                 strIDIn = string.Empty;
             }

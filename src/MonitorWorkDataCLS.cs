@@ -43,8 +43,8 @@ namespace PELBENOR.AppCommon5
                 int_名称递增 = 1;
             }
             #endregion 查询出相关的记录 - 1
-            // The login time is written as text with the current culture's DateTime.ToString
-            // format.
+            // The login time is written as ISO 8601 text ("s"), which the database reads the same
+            // way whatever the machine's culture.
             str_SQL = " Insert into [0T_" + EnumDBSqlServer_CN_Common.业务数据监控_通用版_表名.CommWork_Monitor_RunProgram_WorkData.ToString() + "] " +
                       " (SubSys," + "ProgramCode," +
                       "AppProgramModule," +
@@ -53,7 +53,7 @@ namespace PELBENOR.AppCommon5
                       "Values('" + DbAccessCLS.Escape_Text(PPsc_Common_LoginInfo.PP_strSubSys) + "'," + "'" + DbAccessCLS.Escape_Text(PPsc_Common_LoginInfo.PP_strProgramCode) + "'," +
                       "'" + DbAccessCLS.Escape_Text(PPsc_Common_LoginInfo.PP_strAppModule) + "'," +
                       "'" + DbAccessCLS.Escape_Text(PPsc_Common_LoginInfo.PP_strUserName) + "',"  + "'" + DbAccessCLS.Escape_Text(PPsc_Common_LoginInfo.PP_strHumanCategory) + "'," +
-                      "'" + time登录时间.ToString() + "'," + int_名称递增.ToString() + "," + "'" + DbAccessCLS.Escape_Text(str网卡的MAC地址) + "')";
+                      "'" + time登录时间.ToString("s") + "'," + int_名称递增.ToString() + "," + "'" + DbAccessCLS.Escape_Text(str网卡的MAC地址) + "')";
             DB_SqlServer_CommSc.Execute_SQL_NonQuery(
                 DbAccessCLS.DB_AppKey,
                 DbAccessCLS.DB_Uid,
@@ -131,7 +131,7 @@ namespace PELBENOR.AppCommon5
             #endregion
 
             str_SQL = " Update [0T_" + EnumDBSqlServer_CN_Common.业务数据监控_通用版_表名.CommWork_Monitor_RunProgram_WorkData.ToString() + "] " +
-                      " Set [CloseTime]= '" + time关闭时间.ToString() + "'," +
+                      " Set [CloseTime]= '" + time关闭时间.ToString("s") + "'," +
                                               "[Run_TimeSpan]= '" + DbAccessCLS.Escape_Text(str_TryCatch_RunTime) + "'," +
                                               "[Run_SumTime]= '" + str_StaTime_EndTime_Run_SumTime + "'" +
                         " Where ID = " + Convert.ToInt32(strID).ToString();

@@ -54,13 +54,14 @@ namespace PELBENOR.AppCommon5
             }
             #endregion
 
-            // The start and end times are written as text in the current culture's format.
+            // The start and end times are written as ISO 8601 text ("s"), which the database reads
+            // the same way whatever the machine's culture.
             str_SQL = " Insert into [0P_" + EnumDBSqlServer_CN_Common.任务计划管理_表名.Plan_RunRecord.ToString() + "] " +
                       "(ProgramCode,PlanName,Run_BeginTime,Run_EndTime,Run_TimeSpan,Run_SumNum,Run_SumTime,ProgramMessage,RunModel,RunStatus,ErrorRecord)" +
                       " Values('" + DbAccessCLS.Escape_Text(str程序编码) + "'," +
                               "'" + DbAccessCLS.Escape_Text(str任务计划名称) + "'," +
-                              "'" + time运行的开始时间.ToString() + "'," +
-                              "'" + time运行的结束时间.ToString() + "'," +
+                              "'" + time运行的开始时间.ToString("s") + "'," +
+                              "'" + time运行的结束时间.ToString("s") + "'," +
                               "'" + DbAccessCLS.Escape_Text(str_TryCatch_RunTime) + "'," +
                               int_ConversionNum.ToString() + "," +
                               "'" + str_StaTime_EndTime_Run_SumTime + "'," +

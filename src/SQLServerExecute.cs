@@ -15,14 +15,15 @@ namespace PELBENOR.AppCommon5
         public static string ConnectString = string.Empty;
 
         /// <summary>
-        /// 执行查询，返回数据表
+        /// 执行查询（可带SQL参数），返回数据表
         /// </summary>
-        public static DataTable Execute_DataTable(string strSQL)
+        public static DataTable Execute_DataTable(string strSQL, params SqlParameter[] arrSqlParam)
         {
             DataTable dt = new DataTable();
             using (SqlConnection conn = new SqlConnection(ConnectString))
             using (SqlDataAdapter da = new SqlDataAdapter(strSQL, conn))
             {
+                da.SelectCommand.Parameters.AddRange(arrSqlParam);
                 da.Fill(dt);
             }
             return dt;

@@ -16,14 +16,9 @@ namespace PELBENOR.AppCommon5
             using (SqlConnection conn = new SqlConnection(SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword)))
             using (SqlCommand cmd = new SqlCommand())
             {
-                List<string> lstParam = new List<string>();
-                foreach (string strID in strIDS.Split(','))
-                {
-                    string strName = "@id" + lstParam.Count;
-                    cmd.Parameters.AddWithValue(strName, int.Parse(strID.Trim()));
-                    lstParam.Add(strName);
-                }
-                cmd.CommandText = " Delete From [" + DbAccessCLS.Escape_Name(strTableName) + "] Where ID in (" + string.Join(",", lstParam) + ")";
+                SqlParameter[] arrID = DbAccessCLS.Get_IdListParams(strIDS);
+                cmd.Parameters.AddRange(arrID);
+                cmd.CommandText = " Delete From [" + DbAccessCLS.Escape_Name(strTableName) + "] Where ID in (" + DbAccessCLS.Join_ParamNames(arrID) + ")";
                 cmd.Connection = conn;
                 conn.Open();
                 return cmd.ExecuteNonQuery();

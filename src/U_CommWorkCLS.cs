@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 
 namespace PELBENOR.AppCommon5
 {
@@ -54,8 +55,9 @@ namespace PELBENOR.AppCommon5
             if (strIDS != string.Empty)
             {
                 SQLServerExecute.ConnectString = strDBConnect_SaveDB;
-                strSql = " Select * From [" + str表名 + "] Where ID not in (" + strIDS + ")";
-                foreach (DataRow dr in SQLServerExecute.Execute_DataTable(strSql).Rows)
+                SqlParameter[] arrID = DbAccessCLS.Get_IdListParams(strIDS);
+                strSql = " Select * From [" + str表名 + "] Where ID not in (" + DbAccessCLS.Join_ParamNames(arrID) + ")";
+                foreach (DataRow dr in SQLServerExecute.Execute_DataTable(strSql, arrID).Rows)
                 {
                     lst保存的表指定列的数据.Add(dr[str列名].ToString());
                 }
@@ -138,8 +140,9 @@ namespace PELBENOR.AppCommon5
             if (strIDS != string.Empty)
             {
                 SQLServerExecute.ConnectString = strDBConnect_SaveDB;
-                strSql = " Select * From [" + str表名 + "] Where ID not in (" + strIDS + ")";
-                foreach (DataRow dr in SQLServerExecute.Execute_DataTable(strSql).Rows)
+                SqlParameter[] arrID = DbAccessCLS.Get_IdListParams(strIDS);
+                strSql = " Select * From [" + str表名 + "] Where ID not in (" + DbAccessCLS.Join_ParamNames(arrID) + ")";
+                foreach (DataRow dr in SQLServerExecute.Execute_DataTable(strSql, arrID).Rows)
                 {
                     lst保存的表指定列的数据.Add(dr[str列名1].ToString() + "，" + dr[str列名2].ToString());
                 }
@@ -226,8 +229,9 @@ namespace PELBENOR.AppCommon5
             if (strIDS != string.Empty)
             {
                 SQLServerExecute.ConnectString = strDBConnect_SaveDB;
-                strSql = " Select * From [" + str表名 + "] Where ID not in (" + strIDS + ")";
-                foreach (DataRow dr in SQLServerExecute.Execute_DataTable(strSql).Rows)
+                SqlParameter[] arrID = DbAccessCLS.Get_IdListParams(strIDS);
+                strSql = " Select * From [" + str表名 + "] Where ID not in (" + DbAccessCLS.Join_ParamNames(arrID) + ")";
+                foreach (DataRow dr in SQLServerExecute.Execute_DataTable(strSql, arrID).Rows)
                 {
                     lst保存的表指定列的数据.Add(dr[str列名1].ToString() + "，" + dr[str列名2].ToString() + "，" + dr[str列名3].ToString() + "，" + dr[str列名4].ToString() + "，" + dr[str列名5].ToString());
                 }

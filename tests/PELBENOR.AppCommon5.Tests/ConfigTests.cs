@@ -29,6 +29,9 @@ namespace PELBENOR.AppCommon5.Tests
             Assert.Equal(new[] { "C1甲", "C1丙" }, Ui.Values(shown, "CategoryContent"));
             Assert.Equal(new[] { "C1丙" }, Ui.Values(CategoryConfigCLS.Get_CategoryConfig_Content("C1模块", "C1类别", "全部", "", "要", ""), "CategoryContent"));
             Assert.Equal(new[] { "C1乙" }, Ui.Values(CategoryConfigCLS.Get_CategoryConfig_Content("C1模块", "C1类别", "否", "乙", "", ""), "CategoryContent"));
+            // A trailing comma in the ID filter is dropped, and a null filter is no ID filter.
+            Assert.Equal(new[] { "C1甲" }, Ui.Values(CategoryConfigCLS.Get_CategoryConfig_Content("C1模块", "C1类别", "是", "", "", shown.Rows[0]["ID"] + ","), "CategoryContent"));
+            Assert.Equal(new[] { "C1甲", "C1丙" }, Ui.Values(CategoryConfigCLS.Get_CategoryConfig_Content("C1模块", "C1类别", "是", "", "", null), "CategoryContent"));
 
             foreach (string v in new[] { "'C1待办','是',2", "'C1作废','否',1", "'C1完成','是',1" })
                 Ui.Sql("Insert into [0C_Global_Judge_Status] (AppProgramModule,StatusDiff,StatusContent,IsDisplay,OrderNumber,StatusGroup) Values('C1模块','C1状态'," + v + ",'其他_单项')");

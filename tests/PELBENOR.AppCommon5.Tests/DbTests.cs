@@ -60,6 +60,9 @@ namespace PELBENOR.AppCommon5.Tests
             Assert.Equal(" AND (Name like '%x''y%') ", DB_SqlServer_CommSc.Return_LikeCondition("Name", "x'y"));
             Assert.Equal(" AND (Num = 2.5) ", DB_SqlServer_CommSc.Return_FixCondition("Num", "2.5", "数值"));
             Assert.Equal(new[] { "b" }, Names(DB_SqlServer_CommSc.GetDT_1_Field_QueryData_Where(Key, Uid, Pwd, "D3表", "Name", "b", "Num < 30", "ID")));
+            // Only a leading Where, in any case, is dropped from a condition; one inside a subquery stays.
+            Assert.Equal(3, DB_SqlServer_CommSc.GetCount_TableOrView_Where(Key, Uid, Pwd, "D3表", "ID in (Select ID From [D3表] where Num > 20)"));
+            Assert.Equal(3, new DB_SqlServer_CommDyn().GetCount_TableOrView_Where(Key, Uid, Pwd, "D3表", "WHERE Grp = '甲'"));
         }
 
         [Fact]
@@ -72,6 +75,12 @@ namespace PELBENOR.AppCommon5.Tests
             Assert.Equal("2", DB_SqlServer_CommScWork.Get_fkID_By_FieldContent(Key, "D4表", "Name", "二"));
             Assert.Equal("乙", DB_SqlServer_CommScWork.Get_OtherFieldContent_By_FieldContent(Key, "D4表", "Name", "二", "Grp"));
             Assert.Equal("", DB_SqlServer_CommScWork.Get_fkID_By_FieldContent(Key, "D4表", "Name", "无"));
+            Assert.Equal("乙", new DB_SqlServer_CommDynWork().Get_fkID_By_pkID(Key, "D4表", "Grp", "2"));
+            Assert.Equal("2", DB_SqlServer_CommScWork.Get_pkID_By_fkID(Key, "D4表", "Grp", "乙"));
+            // A row without a value does not make the minimum empty.
+            Ui.Sql("INSERT INTO [D4表] (Name) VALUES ('空')");
+            Assert.Equal("10", DB_SqlServer_CommScWork.Get_MinValue(Key, "D4表", "Num", ""));
+            Assert.Equal("10", new DB_SqlServer_CommDynWork().Get_MinValue(Key, "D4表", "Num", ""));
         }
 
         [Fact]
@@ -112,6 +121,11 @@ namespace PELBENOR.AppCommon5.Tests
             List<string> boxes = Ui.Boxes(() => DgvColumns_Common.Update_ColumnData_All(Key, "D7表", "Name", "旧", "改"));
             Assert.Equal(new[] { "更新列数据：2 条。" }, boxes);
             Assert.Equal(new[] { "改", "新乙", "改" }, Names(Ui.Rows("SELECT * FROM [D7表] ORDER BY ID")));
+            // % in the text is matched as itself, not as a wildcard.
+            Ui.Sql("INSERT INTO [D7表] (Name) VALUES ('满5%减')");
+            Ui.Sql("INSERT INTO [D7表] (Name) VALUES ('满50减')");
+            Assert.Equal(new[] { "更新列数据：1 条。" }, Ui.Boxes(() => DgvColumns_Common.Update_ColumnData_All(Key, "D7表", "Name", "5%", "折")));
+            Assert.Equal(new[] { "改", "新乙", "改", "折", "满50减" }, Names(Ui.Rows("SELECT * FROM [D7表] ORDER BY ID")));
 
             DataGridView grid = DgvColumns_Common.Columns_Category("类别");
             grid.Rows.Add(DgvDataRow_Common.Rows_Category(Ui.Rows("SELECT 7 AS ID, '类' AS 类别, 3 AS OrderNumber, '注' AS Remark").Rows[0], 0, "类别"));
