@@ -29,6 +29,7 @@ namespace PELBENOR.AppCommon5
             统一更新数据的提示 = 12,
             核对全部数据 = 13,
             开发提示 = 14,
+            数据库备份的提示 = 15,
         }
         #endregion
 

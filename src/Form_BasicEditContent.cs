@@ -109,13 +109,13 @@ namespace PELBENOR.AppCommon5
 		/// <param name="msg"></param>
 		protected override void WndProc(ref Message msg)
 		{
-			// The close prompt also fires for a message whose Msg is 0; the Close button and Esc
-			// build a default Message to reach this branch, so every close path asks first.
+			// The Close button and Esc build the same SC_CLOSE message as the title bar, so every
+			// close path asks first. The low four bits of WParam are Windows' own, so they are masked.
 			const int WM_SYSCOMMAND = 274;
 			const int SC_CLOSE = 61536;
-            if ((msg.Msg == WM_SYSCOMMAND && (int)msg.WParam == SC_CLOSE) || msg.Msg == 0)
+            if (msg.Msg == WM_SYSCOMMAND && ((int)msg.WParam & 0xFFF0) == SC_CLOSE)
             {
-                // On Yes, Close goes through WM_CLOSE, which matches neither test here, so the
+                // On Yes, Close goes through WM_CLOSE, which does not match the test here, so the
                 // prompt is not shown again. On No, returning without calling the base swallows
                 // the close request.
                 if (MessageBox.Show("确认要关闭此窗口吗？\n\n请确定数据已被保存。\n即“保存”按钮的文本中不含“*”的状态。", "提示"
@@ -249,6 +249,7 @@ namespace PELBENOR.AppCommon5
 			try
 			{
 				this.Save_Data();
+				this.btnSave.Text = "保存";
 			}
 			catch ( System.Exception ex )
 			{
@@ -260,7 +261,7 @@ namespace PELBENOR.AppCommon5
 		{
 			try
 			{
-				Message m = new Message();
+				Message m = Message.Create(this.Handle, 274, (IntPtr)61536, IntPtr.Zero);
 				this.WndProc(ref m);
 			}
 			catch ( System.Exception ex )
@@ -277,7 +278,7 @@ namespace PELBENOR.AppCommon5
 				// 检测是否是Esc键
 				if (e.KeyCode == Keys.Escape)
 				{
-                    Message m = new Message();
+                    Message m = Message.Create(this.Handle, 274, (IntPtr)61536, IntPtr.Zero);
 					this.WndProc(ref m);
 				}
 
@@ -306,6 +307,7 @@ namespace PELBENOR.AppCommon5
 				if ( e.Control && e.KeyCode == Keys.S )
 				{
 					this.Save_Data();	
+					this.btnSave.Text = "保存";
 				}
 
 				#region Control + C
@@ -340,6 +342,8 @@ namespace PELBENOR.AppCommon5
 		{
 			// The counts below are read after Text is set, so they describe the new content.
 			this.rtxtContent.Text = str编辑内容;
+			// Setting the text raises TextChanged; nothing is edited yet, so the save marker goes.
+			this.btnSave.Text = "保存";
 
 			this.lbl共计整行数.Text = string.Format("共计：{0} 整行", this.rtxtContent.Lines.Length);
             this.获取_光标的行与列的数值();

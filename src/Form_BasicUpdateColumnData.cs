@@ -63,10 +63,9 @@ namespace PELBENOR.AppCommon5
 
         protected override void WndProc(ref Message msg)
         {
-            // WM_SYSCOMMAND (0x0112) with SC_CLOSE (0xF060) is the title-bar close, and message
-            // number 0 is what btn关闭_Click sends. && binds before ||, so the 0x0 test stands
-            // alone.
-            if (msg.Msg == 0x0112 && (int)msg.WParam == 0xF060 || msg.Msg == 0x0)
+            // WM_SYSCOMMAND (0x0112) with SC_CLOSE (0xF060) is the title-bar close, and what
+            // btn关闭_Click sends. The low four bits of WParam are Windows' own, so they are masked.
+            if (msg.Msg == 0x0112 && ((int)msg.WParam & 0xFFF0) == 0xF060)
             {
                 if (MessageBox.Show("确认要关闭此窗口吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                 {
@@ -113,9 +112,8 @@ namespace PELBENOR.AppCommon5
         {
             try
             {
-                Message msg = new Message();
-                // A default Message has Msg 0, which WndProc treats as a close request, so this
-                // button shares the title-bar prompt.
+                Message msg = Message.Create(this.Handle, 0x0112, (IntPtr)0xF060, IntPtr.Zero);
+                // The title-bar close message, so this button shares its prompt.
                 this.WndProc(ref msg);
             }
             catch (Exception ex)

@@ -236,6 +236,7 @@ namespace PELBENOR.AppCommon5
                 p_frmCommUpdateColumnData = this
             };
             frm确认修改数据.ShowDialog();
+            frm确认修改数据.Dispose();
         }
 
         #endregion 修改_列数据

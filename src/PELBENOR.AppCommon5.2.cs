@@ -581,6 +581,7 @@ namespace PELBENOR.AppCommon5
                 // The update notes open modally, so this list form stays blocked until they close.
                 // The general help in the link handler above opens modelessly instead.
                 m_frmCommProgramUpdateNote.ShowDialog(); // 模态显示
+                m_frmCommProgramUpdateNote.Dispose(); // A closed modal form is hidden, not disposed.
             }
             catch (Exception ex)
             {

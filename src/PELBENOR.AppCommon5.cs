@@ -196,7 +196,7 @@ namespace PELBENOR.AppCommon5
         {
             MessageBox.Show(
                "成功备份数据库。" + Sub_Return_TimeSpent_Milliseconds(timeBegin, timeEnd),
-               EnumMsg_CN_Common.提示标题.全部数据加载.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+               EnumMsg_CN_Common.提示标题.数据库备份的提示.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         #region 运行时间
