@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace PELBENOR.AppCommon5
@@ -38,14 +39,14 @@ namespace PELBENOR.AppCommon5
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             foreach (char c in strValue)
             {
-                // Only digits, commas and spaces pass, so "12, x5" becomes "12, 5". Any other
-                // character is dropped, not rejected.
+                // Only digits, commas and spaces pass, so "12, x5," becomes "12, 5". Any other
+                // character is dropped, not rejected, and so are empty entries.
                 if ((c >= '0' && c <= '9') || c == ',' || c == ' ')
                 {
                     sb.Append(c);
                 }
             }
-            return sb.ToString();
+            return string.Join(",", sb.ToString().Split(',').Where(strID => strID.Trim() != string.Empty));
         }
 
         /// <summary>
@@ -71,9 +72,9 @@ namespace PELBENOR.AppCommon5
                 str条件_是否显示 = " AND IsDisplay = '" + Escape_SqlText(str是否显示) + "'";
             }
 
-            // An empty 确定码 skips the ID filter. Otherwise only the filtered ID list is placed
-            // inside IN ( ).
-            if (str确定码 == string.Empty)
+            // A 确定码 that leaves no ID (empty, null, or without digits) skips the ID filter.
+            // Otherwise only the filtered ID list is placed inside IN ( ).
+            if (Filter_SqlIdList(str确定码) == string.Empty)
             {
                 str条件_确定码 = string.Empty;
             }
