@@ -57,13 +57,13 @@ namespace PELBENOR.AppCommon5
 
             using (SqlConnection currentConnection = new SqlConnection(strSQLConnect))
             {
-                SqlCommand da = new SqlCommand(strProcedureName, currentConnection);
-                da.CommandType = CommandType.StoredProcedure;
-                da.CommandTimeout = 3600 * (iQueryTimeoutLastHour);
+                SqlCommand cmd = new SqlCommand(strProcedureName, currentConnection);
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.CommandTimeout = 3600 * (iQueryTimeoutLastHour);
 
                 currentConnection.Open();
 
-                SqlDataAdapter ada = new SqlDataAdapter(da);
+                SqlDataAdapter ada = new SqlDataAdapter(cmd);
                 ada.Fill(dtResult);
 
                 currentConnection.Close();
@@ -86,20 +86,20 @@ namespace PELBENOR.AppCommon5
 
             using (SqlConnection currentConnection = new SqlConnection(strSQLConnect))
             {
-                SqlCommand da = new SqlCommand(strProcedureName, currentConnection);
-                da.CommandType = CommandType.StoredProcedure;
+                SqlCommand cmd = new SqlCommand(strProcedureName, currentConnection);
+                cmd.CommandType = CommandType.StoredProcedure;
 
                 //添加存储过程参数
                 foreach (SqlParameter sqlParam in arrSqlParam)
                 {
-                    da.Parameters.Add(sqlParam);
+                    cmd.Parameters.Add(sqlParam);
                 }
 
-                da.CommandTimeout = 3600 * (iQueryTimeoutLastHour);
+                cmd.CommandTimeout = 3600 * (iQueryTimeoutLastHour);
 
                 currentConnection.Open();
 
-                SqlDataAdapter ada = new SqlDataAdapter(da);
+                SqlDataAdapter ada = new SqlDataAdapter(cmd);
                 ada.Fill(dtResult);
 
                 currentConnection.Close();
@@ -128,13 +128,13 @@ namespace PELBENOR.AppCommon5
 
             using (SqlConnection currentConnection = new SqlConnection(strSQLConnect))
             {
-                SqlCommand da = new SqlCommand(strSQL, currentConnection);
-                da.CommandType = CommandType.Text;
-                da.CommandTimeout = 3600 * (iQueryTimeoutLastHour);
+                SqlCommand cmd = new SqlCommand(strSQL, currentConnection);
+                cmd.CommandType = CommandType.Text;
+                cmd.CommandTimeout = 3600 * (iQueryTimeoutLastHour);
 
                 currentConnection.Open();
 
-                SqlDataAdapter ada = new SqlDataAdapter(da);
+                SqlDataAdapter ada = new SqlDataAdapter(cmd);
                 ada.Fill(dtResult);
 
                 currentConnection.Close();
