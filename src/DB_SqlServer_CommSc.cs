@@ -49,8 +49,6 @@ namespace PELBENOR.AppCommon5
             DataTable dtResult = new DataTable();
 
             string strSQLConnect = string.Empty;
-            int iQueryTimeoutLastHour = 1;
-            iQueryTimeoutLastHour = iTimeoutHour;
 
             strSQLConnect = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strSQLConnect;
@@ -59,7 +57,7 @@ namespace PELBENOR.AppCommon5
             {
                 SqlCommand cmd = new SqlCommand(strProcedureName, currentConnection);
                 cmd.CommandType = CommandType.StoredProcedure;
-                cmd.CommandTimeout = 3600 * (iQueryTimeoutLastHour);
+                cmd.CommandTimeout = 3600 * iTimeoutHour;
 
                 currentConnection.Open();
 
@@ -78,8 +76,6 @@ namespace PELBENOR.AppCommon5
             DataTable dtResult = new DataTable();
 
             string strSQLConnect = string.Empty;
-            int iQueryTimeoutLastHour = 1;
-            iQueryTimeoutLastHour = iTimeoutHour;
 
             strSQLConnect = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strSQLConnect;
@@ -95,7 +91,7 @@ namespace PELBENOR.AppCommon5
                     cmd.Parameters.Add(sqlParam);
                 }
 
-                cmd.CommandTimeout = 3600 * (iQueryTimeoutLastHour);
+                cmd.CommandTimeout = 3600 * iTimeoutHour;
 
                 currentConnection.Open();
 
@@ -118,7 +114,6 @@ namespace PELBENOR.AppCommon5
 
             DataTable dtResult = new DataTable();
             int iQueryTimeoutLastHour = 1;
-            iQueryTimeoutLastHour = 1;
 
             strSQLConnect = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strSQLConnect;
