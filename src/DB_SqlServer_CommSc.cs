@@ -17,7 +17,6 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static DataTable Execute_SQL_DT(string strAppKey, string strUserName, string strPassword, string strSQL)
         {
-            string strErr = string.Empty;
             DataTable dtResult = new DataTable();
 
             //取数据库连接语句
@@ -33,7 +32,6 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static int Execute_SQL_NonQuery(string strAppKey, string strUserName, string strPassword, string strSQL)
         {
-            string strErr = string.Empty;
             int iAffectCount = 0;
 
             SQLServerExecute.ConnectString = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
@@ -45,7 +43,6 @@ namespace PELBENOR.AppCommon5
 
         public static DataTable Execute_Procedure(string strAppKey, string strUserName, string strPassword, string strProcedureName, int iTimeoutHour)
         {
-            string strErr = string.Empty;
             DataTable dtResult = new DataTable();
 
             string strSQLConnect = string.Empty;
@@ -72,7 +69,6 @@ namespace PELBENOR.AppCommon5
 
         public static DataTable Execute_Procedure_Param(string strAppKey, string strUserName, string strPassword, string strProcedureName, SqlParameter[] arrSqlParam, int iTimeoutHour)
         {
-            string strErr = string.Empty;
             DataTable dtResult = new DataTable();
 
             string strSQLConnect = string.Empty;
@@ -109,7 +105,6 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static int GetCount_TableOrView(string strAppKey, string strUserName, string strPassword, string strTableNameOrViewName)
         {
-            string strErr = string.Empty;
             string strSQLConnect = string.Empty;
 
             DataTable dtResult = new DataTable();
@@ -141,7 +136,6 @@ namespace PELBENOR.AppCommon5
         public static int GetCount_TableOrView_Where(string strAppKey, string strUserName, string strPassword, string strTableNameOrViewName, string strWhere)
         {
             DataTable dtResult = new DataTable();
-            string strErr = string.Empty;
             string strSQLConnect = string.Empty;
             string strSQL = string.Empty;
 
@@ -172,7 +166,6 @@ namespace PELBENOR.AppCommon5
         public static DataTable GetDT_TableOrView_Where(string strAppKey, string strUserName, string strPassword, string strTableNameOrViewName, string strWhere)
         {
             DataTable dtResult = new DataTable();
-            string strErr = string.Empty;
             string strSQLConnect = string.Empty;
             string strSQL = string.Empty;
 
@@ -192,7 +185,6 @@ namespace PELBENOR.AppCommon5
         public static DataTable GetDT_TableOrView_Where_OrderBy(string strAppKey, string strUserName, string strPassword, string strTableNameOrViewName, string strWhere, string strOrderBy)
         {
             DataTable dtResult = new DataTable();
-            string strErr = string.Empty;
             string strSQLConnect = string.Empty;
             string strSQL = string.Empty;
 
@@ -212,7 +204,6 @@ namespace PELBENOR.AppCommon5
         public static int GetCount_GroupBy_1_Field(string strAppKey, string strUserName, string strPassword, string strTableNameOrViewName, string strGroupBy_1)
         {
             DataTable dtResult = new DataTable();
-            string strErr = string.Empty;
             string strSQLConnect = string.Empty;
             string strSQL = string.Empty;
 
@@ -231,7 +222,6 @@ namespace PELBENOR.AppCommon5
         public static int GetCount_GroupBy_1_Field_Where(string strAppKey, string strUserName, string strPassword, string strTableNameOrViewName, string strGroupBy_1, string strWhere)
         {
             DataTable dtResult = new DataTable();
-            string strErr = string.Empty;
             string strSQLConnect = string.Empty;
             string strSQL = string.Empty;
 
@@ -252,7 +242,6 @@ namespace PELBENOR.AppCommon5
         public static DataTable GetDT_GroupBy_1_Field(string strAppKey, string strUserName, string strPassword, string strTableNameOrViewName, string strGroupBy_1)
         {
             DataTable dtResult = new DataTable();
-            string strErr = string.Empty;
             string strSQLConnect = string.Empty;
             string strSQL = string.Empty;
 
@@ -271,7 +260,6 @@ namespace PELBENOR.AppCommon5
         public static DataTable GetDT_GroupBy_1_Field_Where(string strAppKey, string strUserName, string strPassword, string strTableNameOrViewName, string strGroupBy_1, string strWhere)
         {
             DataTable dtResult = new DataTable();
-            string strErr = string.Empty;
             string strSQLConnect = string.Empty;
             string strSQL = string.Empty;
 
@@ -292,7 +280,6 @@ namespace PELBENOR.AppCommon5
         public static DataTable GetDT_GroupBy_1_Field_OrderBy(string strAppKey, string strUserName, string strPassword, string strTableNameOrViewName, string strGroupBy_1, string strOrderBy)
         {
             DataTable dtResult = new DataTable();
-            string strErr = string.Empty;
             string strSQLConnect = string.Empty;
             string strSQL = string.Empty;
 
@@ -311,7 +298,6 @@ namespace PELBENOR.AppCommon5
         public static DataTable GetDT_GroupBy_1_Field_Where_OrderBy(string strAppKey, string strUserName, string strPassword, string strTableNameOrViewName, string strGroupBy_1, string strWhere, string strOrderBy)
         {
             DataTable dtResult = new DataTable();
-            string strErr = string.Empty;
             string strSQLConnect = string.Empty;
             string strSQL = string.Empty;
 
@@ -331,7 +317,6 @@ namespace PELBENOR.AppCommon5
 
         public static DataTable GetDT_1_Field_QueryData(string strAppKey, string strUserName, string strPassword, string strTableName, string strField_1, string strQueryContent, string strOrderBy)
         {
-            string strErr = string.Empty;
             DataTable dtSQL = new DataTable();
             StringBuilder strbSQL = new StringBuilder();
 
@@ -355,7 +340,6 @@ namespace PELBENOR.AppCommon5
 
         public static DataTable GetDT_1_Field_QueryData_Where(string strAppKey, string strUserName, string strPassword, string strTableName, string strField_1, string strQueryContent, string strWhere, string strOrderBy)
         {
-            string strErr = string.Empty;
             DataTable dtSQL = new DataTable();
             StringBuilder strbSQL = new StringBuilder();
 
