@@ -41,7 +41,6 @@ namespace PELBENOR.AppCommon5
         {
             string strConn = string.Empty;
             DataTable dataTable = new DataTable();
-            string strSQL = string.Empty;
 
             strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strConn;
@@ -65,7 +64,6 @@ namespace PELBENOR.AppCommon5
         {
             string strConn = string.Empty;
             DataTable dataTable = new DataTable();
-            string strSQL = string.Empty;
 
             strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strConn;
@@ -121,7 +119,6 @@ namespace PELBENOR.AppCommon5
         public int GetCount_TableOrView_Where(string strAppKey, string strUserName, string strPassword, string strTableNameOrViewName, string strWhere)
         {
             string strConn = string.Empty;
-            DataTable dataTable = new DataTable();
             string strSQL = string.Empty;
 
             strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
@@ -152,7 +149,6 @@ namespace PELBENOR.AppCommon5
                                                  string strTableNameOrViewName, string strWhere)
         {
             string strConn = string.Empty;
-            DataTable dataTable = new DataTable();
             string strSQL = string.Empty;
 
             strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
@@ -169,7 +165,6 @@ namespace PELBENOR.AppCommon5
                                                          string strTableNameOrViewName, string strWhere, string strOrderBy)
         {
             string strConn = string.Empty;
-            DataTable dataTable = new DataTable();
             string strSQL = string.Empty;
 
             strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
@@ -189,7 +184,6 @@ namespace PELBENOR.AppCommon5
                                             string strTableNameOrViewName, string strGroupBy_1)
         {
             string strConn = string.Empty;
-            DataTable dataTable = new DataTable();
             string strSQL = string.Empty;
 
             strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
@@ -206,7 +200,6 @@ namespace PELBENOR.AppCommon5
                                                   string strTableNameOrViewName, string strGroupBy_1, string strWhere)
         {
             string strConn = string.Empty;
-            DataTable dataTable = new DataTable();
             string strSQL = string.Empty;
 
             strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
@@ -228,7 +221,6 @@ namespace PELBENOR.AppCommon5
                                                string strTableNameOrViewName, string strGroupBy_1)
         {
             string strConn = string.Empty;
-            DataTable dataTable = new DataTable();
             string strSQL = string.Empty;
 
             strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
@@ -245,7 +237,6 @@ namespace PELBENOR.AppCommon5
                                                      string strTableNameOrViewName, string strGroupBy_1, string strWhere)
         {
             string strConn = string.Empty;
-            DataTable dataTable = new DataTable();
             string strSQL = string.Empty;
 
             strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
@@ -264,7 +255,6 @@ namespace PELBENOR.AppCommon5
                                                        string strTableNameOrViewName, string strGroupBy_1, string strOrderBy)
         {
             string strConn = string.Empty;
-            DataTable dataTable = new DataTable();
             string strSQL = string.Empty;
 
             strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
@@ -282,7 +272,6 @@ namespace PELBENOR.AppCommon5
                                                              string strWhere, string strOrderBy)
         {
             string strConn = string.Empty;
-            DataTable dataTable = new DataTable();
             string strSQL = string.Empty;
 
             strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
@@ -308,7 +297,6 @@ namespace PELBENOR.AppCommon5
                                                  string strField_1, string strQueryContent, string strOrderBy)
         {
             string strConn = string.Empty;
-            DataTable dataTable = new DataTable();
 
             strConn = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strConn;
@@ -332,7 +320,6 @@ namespace PELBENOR.AppCommon5
                                                        string strField_1, string strQueryContent, string strWhere, string strOrderBy)
         {
             string strConn = string.Empty;
-            DataTable dataTable = new DataTable();
 
             StringBuilder sb = new StringBuilder();
 
