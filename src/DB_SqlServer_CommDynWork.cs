@@ -13,7 +13,6 @@ namespace PELBENOR.AppCommon5
                                           string strTableName, string strCategoryField, string strCategoryQueryContent)
         {
             string strConn = string.Empty;
-            DataTable dataTable = new DataTable();
 
             StringBuilder sb = new StringBuilder();
 
