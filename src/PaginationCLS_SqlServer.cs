@@ -63,7 +63,7 @@ namespace PELBENOR.AppCommon5
         public static string[] Create_PageSetNum_RowData(DataRow dr, int i)
         {
 
-            string[] obj = {
+            string[] strRow = {
                 dr["ID"].ToString(),
 
 
@@ -77,7 +77,7 @@ namespace PELBENOR.AppCommon5
 
             };
 
-            return obj;
+            return strRow;
         }
 
 
@@ -395,18 +395,18 @@ namespace PELBENOR.AppCommon5
             int m_i分页条数, int m_i页数, int m_i多页数据合计数, int i当前页,
             int i开始页序号, int i结束页序号)
         {
-            string strReSql = string.Empty;
+            string strPageNote = string.Empty;
 
 
             // The placeholders are out of argument order on purpose: {0} is the page size and
             // comes last in the text.
-            strReSql = string.Format(
+            strPageNote = string.Format(
 
               "共计：{1} 页，{2} 条数据。 当前第 {3} 页，显示 {4} 至 {5} 条数据。 每页显示：{0} 条。"
 
               , m_i分页条数, m_i页数, m_i多页数据合计数, i当前页, i开始页序号, i结束页序号);
 
-            return strReSql;
+            return strPageNote;
         }
         #endregion
 
