@@ -371,8 +371,6 @@ namespace PELBENOR.AppCommon5
 
             DataTable dt = new DataTable();
 
-            string strTableName = string.Empty;
-
             strSql = "Select * From (" +
                      "Select ROW_NUMBER() OVER(" + strOrder_子条件 + ") AS RowsNumber,*" +
                      " From [" + str表名或视图名 + "] " +
