@@ -33,7 +33,6 @@ namespace PELBENOR.AppCommon5
             #region 变量集
             string strDBConnect_UsedApp = string.Empty;             //应用库：执行查找操作
             string strDBConnect_SaveDB = string.Empty;              //应用DB库：临时数据库/也可以直接额归类到应用程序本身（数据库连接的字符串）
-            DataTable dt = new DataTable();                         //表格数据集
 
             string strSql = string.Empty;                           //Sql语句
 
@@ -118,7 +117,6 @@ namespace PELBENOR.AppCommon5
             #region 变量集
             string strDBConnect_UsedApp = string.Empty;             //应用库：执行查找操作
             string strDBConnect_SaveDB = string.Empty;              //应用DB库：临时数据库/也可以直接额归类到应用程序本身（数据库连接的字符串）
-            DataTable dt = new DataTable();                         //表格数据集
 
             string strSql = string.Empty;                           //Sql语句
 
@@ -207,7 +205,6 @@ namespace PELBENOR.AppCommon5
             #region 变量集
             string strDBConnect_UsedApp = string.Empty;             //应用库：执行查找操作
             string strDBConnect_SaveDB = string.Empty;              //应用DB库：临时数据库/也可以直接额归类到应用程序本身（数据库连接的字符串）
-            DataTable dt = new DataTable();                         //表格数据集
 
             string strSql = string.Empty;                           //Sql语句
 
@@ -339,7 +336,6 @@ namespace PELBENOR.AppCommon5
         {
             string strDBConnet = string.Empty;                          //数据库连接的字符串
             string strSql = string.Empty;                               //Sql语句
-            DataTable dt = new DataTable();                             //数据集表格
 
 
             //获取数据
@@ -360,7 +356,6 @@ namespace PELBENOR.AppCommon5
         /// <returns></returns>
         public static DataTable GetDB_Drp_DT(string str应用程序模块, string str类别区分)
         {
-            string strDBConnect = string.Empty;					//数据库连接的字符串
             string strSql = string.Empty;							//Sql语句
             DataTable dt = new DataTable();				//数据集表格
 
@@ -410,9 +405,7 @@ namespace PELBENOR.AppCommon5
         /// <returns></returns>
         public static DataTable Compatible_Get_JudgeYearData(string strAppKey, string str表名, string str排序)
         {
-            string strDBConnectet = string.Empty;                       //数据库连接的字符串
             string strSql = string.Empty;                               //Sql语句
-            DataTable dt = new DataTable();                             //数据集表格
 
             strSql = " Select * From [" + str表名 + "]  Where IsDisplay = '是' ";
 
@@ -438,9 +431,7 @@ namespace PELBENOR.AppCommon5
         /// <returns></returns>
         public static DataTable Compatible_Get_YearConfigContent(string strAppKey, string str表名)
         {
-            string strDBConnet = string.Empty;                          //数据库连接的字符串
             string strSql = string.Empty;                               //Sql语句
-            DataTable dt = new DataTable();                             //数据集表格
 
             strSql = " Select * From [" + str表名 + "]  Order By Year ASC ";
             return DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, Enum_DBUser_CBEMS.basicapp.ToString(), DbAccessCLS.DB_Pwd, strSql);
