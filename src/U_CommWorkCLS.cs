@@ -28,7 +28,7 @@ namespace PELBENOR.AppCommon5
         /// <returns></returns>
         public static List<string> Get_RepeatData_1_Column(string strAppKey_应用库, string str用户名_应用库, string str密码_应用库, string strAppKey_保存的数据库, string str用户名_保存的数据库, string str密码_保存的数据库, string str列名, string str表名, string str视图名, string strIDS, List<string> lst表格列表项)
         {
-            List<string> iList = new List<string>();
+            List<string> lstSelectContent = new List<string>();
 
             #region 变量集
             string strDBConnect_UsedApp = string.Empty;             //应用库：执行查找操作
@@ -87,11 +87,11 @@ namespace PELBENOR.AppCommon5
             strSql = " Select * From [" + str视图名 + "]";
             foreach (DataRow dr in SQLServerExecute.Execute_DataTable(strSql).Rows)
             {
-                iList.Add(dr["SelectContent"].ToString());
+                lstSelectContent.Add(dr["SelectContent"].ToString());
             }
             #endregion 返还处理
 
-            return iList;
+            return lstSelectContent;
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace PELBENOR.AppCommon5
         /// <returns></returns>
         public static List<string> Get_RepeatData_2_Column(string strAppKey_应用库, string str用户名_应用库, string str密码_应用库, string strAppKey_保存的数据库, string str用户名_保存的数据库, string str密码_保存的数据库, string str列名1, string str列名2, string str表名, string str视图名, string strIDS, List<string> lst表格列表项)
         {
-            List<string> iList = new List<string>();
+            List<string> lstSelectContent = new List<string>();
 
             #region 变量集
             string strDBConnect_UsedApp = string.Empty;             //应用库：执行查找操作
@@ -172,11 +172,11 @@ namespace PELBENOR.AppCommon5
             strSql = " Select * From [" + str视图名 + "]";
             foreach (DataRow dr in SQLServerExecute.Execute_DataTable(strSql).Rows)
             {
-                iList.Add(dr["SelectContent"].ToString());
+                lstSelectContent.Add(dr["SelectContent"].ToString());
             }
             #endregion 返还处理
 
-            return iList;
+            return lstSelectContent;
         }
 
         /// <summary>
@@ -200,7 +200,7 @@ namespace PELBENOR.AppCommon5
         /// <returns></returns>
         public static List<string> Get_RepeatData_5_Column(string strAppKey_应用库, string str用户名_应用库, string str密码_应用库, string strAppKey_保存的数据库, string str用户名_保存的数据库, string str密码_保存的数据库, string str列名1, string str列名2, string str列名3, string str列名4, string str列名5, string str表名, string str视图名, string strIDS, List<string> lst表格列表项)
         {
-            List<string> iList = new List<string>();
+            List<string> lstSelectContent = new List<string>();
 
             #region 变量集
             string strDBConnect_UsedApp = string.Empty;             //应用库：执行查找操作
@@ -260,11 +260,11 @@ namespace PELBENOR.AppCommon5
             strSql = " Select * From [" + str视图名 + "]";
             foreach (DataRow dr in SQLServerExecute.Execute_DataTable(strSql).Rows)
             {
-                iList.Add(dr["SelectContent"].ToString());
+                lstSelectContent.Add(dr["SelectContent"].ToString());
             }
             #endregion 返还处理
 
-            return iList;
+            return lstSelectContent;
         }
         #endregion 方法：组合的数据交换方法
 
@@ -334,13 +334,13 @@ namespace PELBENOR.AppCommon5
         /// <returns></returns>
         public static DataTable Compatible_GetDB_Drp_DT(string strAppKey, string str用户名, string str密码, string str表名, string str列名称)
         {
-            string strDBConnet = string.Empty;                          //数据库连接的字符串
+            string strDBConnect = string.Empty;                         //数据库连接的字符串
             string strSql = string.Empty;                               //Sql语句
 
 
             //获取数据
-            strDBConnet = SQLServerBasic.Get_DBConnect(strAppKey, str用户名, str密码);
-            SQLServerExecute.ConnectString = strDBConnet;
+            strDBConnect = SQLServerBasic.Get_DBConnect(strAppKey, str用户名, str密码);
+            SQLServerExecute.ConnectString = strDBConnect;
             strSql = " Select " + str列名称 + " From [" + str表名 + "]  Order By 排序数值 ASC ";
 
             return SQLServerExecute.Execute_DataTable(strSql);
