@@ -328,9 +328,6 @@ namespace PELBENOR.AppCommon5
         public static string 动态转换_C盘的版本控制目录(string strC盘的版本控制目录)
         {
             string str版本控制目录 = string.Empty;
-            string strDiskC = string.Empty;
-            string strDiskD = string.Empty;
-            string strDiskE = string.Empty;
             string strDiffDir_3 = string.Empty;
             string strDiffDir_4 = string.Empty;
 
@@ -344,9 +341,6 @@ namespace PELBENOR.AppCommon5
                 {
                     // A relative path needs at least five backslash-separated parts. Only the
                     // fourth and fifth are kept: "a\b\c\Ver\App" gives "C:\Ver\App".
-                    strDiskC = strC盘的版本控制目录.Split('\\')[0];
-                    strDiskD = strC盘的版本控制目录.Split('\\')[1];
-                    strDiskE = strC盘的版本控制目录.Split('\\')[2];
                     strDiffDir_3 = strC盘的版本控制目录.Split('\\')[3];
                     strDiffDir_4 = strC盘的版本控制目录.Split('\\')[4];
 
