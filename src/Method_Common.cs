@@ -81,12 +81,12 @@ namespace PELBENOR.AppCommon5
                     // Each non-blank row needs at least two tab-separated cells; with fewer, the
                     // array length goes negative and this throws. For example, "7\t新增\tA\tB" keeps
                     // "A\tB" and records state "新增".
-                    string[] cells2 = new string[cells.Length - 2];
+                    string[] keptCells = new string[cells.Length - 2];
 
                     //获取 去除主键与数据状态2列之后的数据
                     for (int i = 2; i < cells.Length; i++)
                     {
-                        cells2[i - 2] = cells[i];
+                        keptCells[i - 2] = cells[i];
                         str每行内容 = str每行内容 + cells[i] + "\t";
                     }
 
@@ -131,12 +131,12 @@ namespace PELBENOR.AppCommon5
                     string[] cells = row.Split(new[] { '\t' });
                     // Each non-blank row needs at least three cells, and the second cell is taken
                     // as the data state. For example, "7\t新增\tX\tA" keeps only "A".
-                    string[] cells2 = new string[cells.Length - 3];
+                    string[] keptCells = new string[cells.Length - 3];
 
                     //获取 去除主键与数据状态及确定码3列之后的数据
                     for (int i = 3; i < cells.Length; i++)
                     {
-                        cells2[i - 3] = cells[i];
+                        keptCells[i - 3] = cells[i];
                         str每行内容 = str每行内容 + cells[i] + "\t";
                     }
 
@@ -178,12 +178,12 @@ namespace PELBENOR.AppCommon5
                     string[] cells = row.Split(new[] { '\t' });
                     // A row with a single cell produces an empty line, so the output keeps one
                     // "\r\n" per non-blank input row.
-                    string[] cells2 = new string[cells.Length - 1];
+                    string[] keptCells = new string[cells.Length - 1];
 
                     //获取 去除主键1列之后的数据
                     for (int i = 1; i < cells.Length; i++)
                     {
-                        cells2[i - 1] = cells[i];
+                        keptCells[i - 1] = cells[i];
                         str每行内容 = str每行内容 + cells[i] + "\t";
                     }
 
