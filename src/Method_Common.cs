@@ -218,13 +218,13 @@ namespace PELBENOR.AppCommon5
                 // columns. The first Excel cell then lands in the sequence slot and is overwritten
                 // by the new number. For example, "A\tB" with number 5 gives ["", Excel-paste,
                 // "5", "B"].
-                string[] rowItem2 = new string[rowItem.Length + 2];
-                for (int j = 0; j < rowItem.Length; j++) { rowItem2[j + 2] = rowItem[j]; }
-                rowItem2[0] = string.Empty;
-                rowItem2[1] = EnumControl_CN_Common.数据状态.Excel类型粘贴.ToString();
-                rowItem2[2] = i序号值.ToString();
+                string[] excelRowItem = new string[rowItem.Length + 2];
+                for (int j = 0; j < rowItem.Length; j++) { excelRowItem[j + 2] = rowItem[j]; }
+                excelRowItem[0] = string.Empty;
+                excelRowItem[1] = EnumControl_CN_Common.数据状态.Excel类型粘贴.ToString();
+                excelRowItem[2] = i序号值.ToString();
 
-                return rowItem2;
+                return excelRowItem;
             }
         }
         /// <summary>
@@ -259,13 +259,13 @@ namespace PELBENOR.AppCommon5
             {
                 // The Excel branch ignores the page type and always writes the number to the third
                 // cell, as in the single-page case.
-                string[] rowItem2 = new string[rowItem.Length + 2];
-                for (int j = 0; j < rowItem.Length; j++) { rowItem2[j + 2] = rowItem[j]; }
-                rowItem2[0] = string.Empty;
-                rowItem2[1] = EnumControl_CN_Common.数据状态.Excel类型粘贴.ToString();
-                rowItem2[2] = i序号值.ToString();
+                string[] excelRowItem = new string[rowItem.Length + 2];
+                for (int j = 0; j < rowItem.Length; j++) { excelRowItem[j + 2] = rowItem[j]; }
+                excelRowItem[0] = string.Empty;
+                excelRowItem[1] = EnumControl_CN_Common.数据状态.Excel类型粘贴.ToString();
+                excelRowItem[2] = i序号值.ToString();
 
-                return rowItem2;
+                return excelRowItem;
             }
         }
         /// <summary>
