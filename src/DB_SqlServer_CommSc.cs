@@ -17,7 +17,6 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static DataTable Execute_SQL_DT(string strAppKey, string strUserName, string strPassword, string strSQL)
         {
-            string strErr = string.Empty;
             DataTable dtResult = new DataTable();
 
             //取数据库连接语句
@@ -33,7 +32,6 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static int Execute_SQL_NonQuery(string strAppKey, string strUserName, string strPassword, string strSQL)
         {
-            string strErr = string.Empty;
             int iAffectCount = 0;
 
             SQLServerExecute.ConnectString = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
@@ -45,25 +43,22 @@ namespace PELBENOR.AppCommon5
 
         public static DataTable Execute_Procedure(string strAppKey, string strUserName, string strPassword, string strProcedureName, int iTimeoutHour)
         {
-            string strErr = string.Empty;
             DataTable dtResult = new DataTable();
 
             string strSQLConnect = string.Empty;
-            int iQueryTimeoutLastHour = 1;
-            iQueryTimeoutLastHour = iTimeoutHour;
 
             strSQLConnect = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strSQLConnect;
 
             using (SqlConnection currentConnection = new SqlConnection(strSQLConnect))
             {
-                SqlCommand da = new SqlCommand(strProcedureName, currentConnection);
-                da.CommandType = CommandType.StoredProcedure;
-                da.CommandTimeout = 3600 * (iQueryTimeoutLastHour);
+                SqlCommand cmd = new SqlCommand(strProcedureName, currentConnection);
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.CommandTimeout = 3600 * iTimeoutHour;
 
                 currentConnection.Open();
 
-                SqlDataAdapter ada = new SqlDataAdapter(da);
+                SqlDataAdapter ada = new SqlDataAdapter(cmd);
                 ada.Fill(dtResult);
 
                 currentConnection.Close();
@@ -74,32 +69,29 @@ namespace PELBENOR.AppCommon5
 
         public static DataTable Execute_Procedure_Param(string strAppKey, string strUserName, string strPassword, string strProcedureName, SqlParameter[] arrSqlParam, int iTimeoutHour)
         {
-            string strErr = string.Empty;
             DataTable dtResult = new DataTable();
 
             string strSQLConnect = string.Empty;
-            int iQueryTimeoutLastHour = 1;
-            iQueryTimeoutLastHour = iTimeoutHour;
 
             strSQLConnect = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strSQLConnect;
 
             using (SqlConnection currentConnection = new SqlConnection(strSQLConnect))
             {
-                SqlCommand da = new SqlCommand(strProcedureName, currentConnection);
-                da.CommandType = CommandType.StoredProcedure;
+                SqlCommand cmd = new SqlCommand(strProcedureName, currentConnection);
+                cmd.CommandType = CommandType.StoredProcedure;
 
                 //添加存储过程参数
                 foreach (SqlParameter sqlParam in arrSqlParam)
                 {
-                    da.Parameters.Add(sqlParam);
+                    cmd.Parameters.Add(sqlParam);
                 }
 
-                da.CommandTimeout = 3600 * (iQueryTimeoutLastHour);
+                cmd.CommandTimeout = 3600 * iTimeoutHour;
 
                 currentConnection.Open();
 
-                SqlDataAdapter ada = new SqlDataAdapter(da);
+                SqlDataAdapter ada = new SqlDataAdapter(cmd);
                 ada.Fill(dtResult);
 
                 currentConnection.Close();
@@ -113,12 +105,10 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static int GetCount_TableOrView(string strAppKey, string strUserName, string strPassword, string strTableNameOrViewName)
         {
-            string strErr = string.Empty;
             string strSQLConnect = string.Empty;
 
             DataTable dtResult = new DataTable();
             int iQueryTimeoutLastHour = 1;
-            iQueryTimeoutLastHour = 1;
 
             strSQLConnect = SQLServerBasic.Get_DBConnect(strAppKey, strUserName, strPassword);
             SQLServerExecute.ConnectString = strSQLConnect;
@@ -128,13 +118,13 @@ namespace PELBENOR.AppCommon5
 
             using (SqlConnection currentConnection = new SqlConnection(strSQLConnect))
             {
-                SqlCommand da = new SqlCommand(strSQL, currentConnection);
-                da.CommandType = CommandType.Text;
-                da.CommandTimeout = 3600 * (iQueryTimeoutLastHour);
+                SqlCommand cmd = new SqlCommand(strSQL, currentConnection);
+                cmd.CommandType = CommandType.Text;
+                cmd.CommandTimeout = 3600 * (iQueryTimeoutLastHour);
 
                 currentConnection.Open();
 
-                SqlDataAdapter ada = new SqlDataAdapter(da);
+                SqlDataAdapter ada = new SqlDataAdapter(cmd);
                 ada.Fill(dtResult);
 
                 currentConnection.Close();
@@ -146,7 +136,6 @@ namespace PELBENOR.AppCommon5
         public static int GetCount_TableOrView_Where(string strAppKey, string strUserName, string strPassword, string strTableNameOrViewName, string strWhere)
         {
             DataTable dtResult = new DataTable();
-            string strErr = string.Empty;
             string strSQLConnect = string.Empty;
             string strSQL = string.Empty;
 
@@ -177,7 +166,6 @@ namespace PELBENOR.AppCommon5
         public static DataTable GetDT_TableOrView_Where(string strAppKey, string strUserName, string strPassword, string strTableNameOrViewName, string strWhere)
         {
             DataTable dtResult = new DataTable();
-            string strErr = string.Empty;
             string strSQLConnect = string.Empty;
             string strSQL = string.Empty;
 
@@ -197,7 +185,6 @@ namespace PELBENOR.AppCommon5
         public static DataTable GetDT_TableOrView_Where_OrderBy(string strAppKey, string strUserName, string strPassword, string strTableNameOrViewName, string strWhere, string strOrderBy)
         {
             DataTable dtResult = new DataTable();
-            string strErr = string.Empty;
             string strSQLConnect = string.Empty;
             string strSQL = string.Empty;
 
@@ -217,7 +204,6 @@ namespace PELBENOR.AppCommon5
         public static int GetCount_GroupBy_1_Field(string strAppKey, string strUserName, string strPassword, string strTableNameOrViewName, string strGroupBy_1)
         {
             DataTable dtResult = new DataTable();
-            string strErr = string.Empty;
             string strSQLConnect = string.Empty;
             string strSQL = string.Empty;
 
@@ -236,7 +222,6 @@ namespace PELBENOR.AppCommon5
         public static int GetCount_GroupBy_1_Field_Where(string strAppKey, string strUserName, string strPassword, string strTableNameOrViewName, string strGroupBy_1, string strWhere)
         {
             DataTable dtResult = new DataTable();
-            string strErr = string.Empty;
             string strSQLConnect = string.Empty;
             string strSQL = string.Empty;
 
@@ -257,7 +242,6 @@ namespace PELBENOR.AppCommon5
         public static DataTable GetDT_GroupBy_1_Field(string strAppKey, string strUserName, string strPassword, string strTableNameOrViewName, string strGroupBy_1)
         {
             DataTable dtResult = new DataTable();
-            string strErr = string.Empty;
             string strSQLConnect = string.Empty;
             string strSQL = string.Empty;
 
@@ -276,7 +260,6 @@ namespace PELBENOR.AppCommon5
         public static DataTable GetDT_GroupBy_1_Field_Where(string strAppKey, string strUserName, string strPassword, string strTableNameOrViewName, string strGroupBy_1, string strWhere)
         {
             DataTable dtResult = new DataTable();
-            string strErr = string.Empty;
             string strSQLConnect = string.Empty;
             string strSQL = string.Empty;
 
@@ -297,7 +280,6 @@ namespace PELBENOR.AppCommon5
         public static DataTable GetDT_GroupBy_1_Field_OrderBy(string strAppKey, string strUserName, string strPassword, string strTableNameOrViewName, string strGroupBy_1, string strOrderBy)
         {
             DataTable dtResult = new DataTable();
-            string strErr = string.Empty;
             string strSQLConnect = string.Empty;
             string strSQL = string.Empty;
 
@@ -316,7 +298,6 @@ namespace PELBENOR.AppCommon5
         public static DataTable GetDT_GroupBy_1_Field_Where_OrderBy(string strAppKey, string strUserName, string strPassword, string strTableNameOrViewName, string strGroupBy_1, string strWhere, string strOrderBy)
         {
             DataTable dtResult = new DataTable();
-            string strErr = string.Empty;
             string strSQLConnect = string.Empty;
             string strSQL = string.Empty;
 
@@ -336,7 +317,6 @@ namespace PELBENOR.AppCommon5
 
         public static DataTable GetDT_1_Field_QueryData(string strAppKey, string strUserName, string strPassword, string strTableName, string strField_1, string strQueryContent, string strOrderBy)
         {
-            string strErr = string.Empty;
             DataTable dtSQL = new DataTable();
             StringBuilder strbSQL = new StringBuilder();
 
@@ -360,7 +340,6 @@ namespace PELBENOR.AppCommon5
 
         public static DataTable GetDT_1_Field_QueryData_Where(string strAppKey, string strUserName, string strPassword, string strTableName, string strField_1, string strQueryContent, string strWhere, string strOrderBy)
         {
-            string strErr = string.Empty;
             DataTable dtSQL = new DataTable();
             StringBuilder strbSQL = new StringBuilder();
 

@@ -81,12 +81,12 @@ namespace PELBENOR.AppCommon5
                     // Each non-blank row needs at least two tab-separated cells; with fewer, the
                     // array length goes negative and this throws. For example, "7\t新增\tA\tB" keeps
                     // "A\tB" and records state "新增".
-                    string[] cells2 = new string[cells.Length - 2];
+                    string[] keptCells = new string[cells.Length - 2];
 
                     //获取 去除主键与数据状态2列之后的数据
                     for (int i = 2; i < cells.Length; i++)
                     {
-                        cells2[i - 2] = cells[i];
+                        keptCells[i - 2] = cells[i];
                         str每行内容 = str每行内容 + cells[i] + "\t";
                     }
 
@@ -131,12 +131,12 @@ namespace PELBENOR.AppCommon5
                     string[] cells = row.Split(new[] { '\t' });
                     // Each non-blank row needs at least three cells, and the second cell is taken
                     // as the data state. For example, "7\t新增\tX\tA" keeps only "A".
-                    string[] cells2 = new string[cells.Length - 3];
+                    string[] keptCells = new string[cells.Length - 3];
 
                     //获取 去除主键与数据状态及确定码3列之后的数据
                     for (int i = 3; i < cells.Length; i++)
                     {
-                        cells2[i - 3] = cells[i];
+                        keptCells[i - 3] = cells[i];
                         str每行内容 = str每行内容 + cells[i] + "\t";
                     }
 
@@ -178,12 +178,12 @@ namespace PELBENOR.AppCommon5
                     string[] cells = row.Split(new[] { '\t' });
                     // A row with a single cell produces an empty line, so the output keeps one
                     // "\r\n" per non-blank input row.
-                    string[] cells2 = new string[cells.Length - 1];
+                    string[] keptCells = new string[cells.Length - 1];
 
                     //获取 去除主键1列之后的数据
                     for (int i = 1; i < cells.Length; i++)
                     {
-                        cells2[i - 1] = cells[i];
+                        keptCells[i - 1] = cells[i];
                         str每行内容 = str每行内容 + cells[i] + "\t";
                     }
 
@@ -218,13 +218,13 @@ namespace PELBENOR.AppCommon5
                 // columns. The first Excel cell then lands in the sequence slot and is overwritten
                 // by the new number. For example, "A\tB" with number 5 gives ["", Excel-paste,
                 // "5", "B"].
-                string[] rowItem2 = new string[rowItem.Length + 2];
-                for (int j = 0; j < rowItem.Length; j++) { rowItem2[j + 2] = rowItem[j]; }
-                rowItem2[0] = string.Empty;
-                rowItem2[1] = EnumControl_CN_Common.数据状态.Excel类型粘贴.ToString();
-                rowItem2[2] = i序号值.ToString();
+                string[] excelRowItem = new string[rowItem.Length + 2];
+                for (int j = 0; j < rowItem.Length; j++) { excelRowItem[j + 2] = rowItem[j]; }
+                excelRowItem[0] = string.Empty;
+                excelRowItem[1] = EnumControl_CN_Common.数据状态.Excel类型粘贴.ToString();
+                excelRowItem[2] = i序号值.ToString();
 
-                return rowItem2;
+                return excelRowItem;
             }
         }
         /// <summary>
@@ -259,13 +259,13 @@ namespace PELBENOR.AppCommon5
             {
                 // The Excel branch ignores the page type and always writes the number to the third
                 // cell, as in the single-page case.
-                string[] rowItem2 = new string[rowItem.Length + 2];
-                for (int j = 0; j < rowItem.Length; j++) { rowItem2[j + 2] = rowItem[j]; }
-                rowItem2[0] = string.Empty;
-                rowItem2[1] = EnumControl_CN_Common.数据状态.Excel类型粘贴.ToString();
-                rowItem2[2] = i序号值.ToString();
+                string[] excelRowItem = new string[rowItem.Length + 2];
+                for (int j = 0; j < rowItem.Length; j++) { excelRowItem[j + 2] = rowItem[j]; }
+                excelRowItem[0] = string.Empty;
+                excelRowItem[1] = EnumControl_CN_Common.数据状态.Excel类型粘贴.ToString();
+                excelRowItem[2] = i序号值.ToString();
 
-                return rowItem2;
+                return excelRowItem;
             }
         }
         /// <summary>
@@ -328,9 +328,6 @@ namespace PELBENOR.AppCommon5
         public static string 动态转换_C盘的版本控制目录(string strC盘的版本控制目录)
         {
             string str版本控制目录 = string.Empty;
-            string strDiskC = string.Empty;
-            string strDiskD = string.Empty;
-            string strDiskE = string.Empty;
             string strDiffDir_3 = string.Empty;
             string strDiffDir_4 = string.Empty;
 
@@ -344,9 +341,6 @@ namespace PELBENOR.AppCommon5
                 {
                     // A relative path needs at least five backslash-separated parts. Only the
                     // fourth and fifth are kept: "a\b\c\Ver\App" gives "C:\Ver\App".
-                    strDiskC = strC盘的版本控制目录.Split('\\')[0];
-                    strDiskD = strC盘的版本控制目录.Split('\\')[1];
-                    strDiskE = strC盘的版本控制目录.Split('\\')[2];
                     strDiffDir_3 = strC盘的版本控制目录.Split('\\')[3];
                     strDiffDir_4 = strC盘的版本控制目录.Split('\\')[4];
 

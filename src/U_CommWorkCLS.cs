@@ -28,12 +28,11 @@ namespace PELBENOR.AppCommon5
         /// <returns></returns>
         public static List<string> Get_RepeatData_1_Column(string strAppKey_应用库, string str用户名_应用库, string str密码_应用库, string strAppKey_保存的数据库, string str用户名_保存的数据库, string str密码_保存的数据库, string str列名, string str表名, string str视图名, string strIDS, List<string> lst表格列表项)
         {
-            List<string> iList = new List<string>();
+            List<string> lstSelectContent = new List<string>();
 
             #region 变量集
             string strDBConnect_UsedApp = string.Empty;             //应用库：执行查找操作
             string strDBConnect_SaveDB = string.Empty;              //应用DB库：临时数据库/也可以直接额归类到应用程序本身（数据库连接的字符串）
-            DataTable dt = new DataTable();                         //表格数据集
 
             string strSql = string.Empty;                           //Sql语句
 
@@ -88,11 +87,11 @@ namespace PELBENOR.AppCommon5
             strSql = " Select * From [" + str视图名 + "]";
             foreach (DataRow dr in SQLServerExecute.Execute_DataTable(strSql).Rows)
             {
-                iList.Add(dr["SelectContent"].ToString());
+                lstSelectContent.Add(dr["SelectContent"].ToString());
             }
             #endregion 返还处理
 
-            return iList;
+            return lstSelectContent;
         }
 
         /// <summary>
@@ -113,12 +112,11 @@ namespace PELBENOR.AppCommon5
         /// <returns></returns>
         public static List<string> Get_RepeatData_2_Column(string strAppKey_应用库, string str用户名_应用库, string str密码_应用库, string strAppKey_保存的数据库, string str用户名_保存的数据库, string str密码_保存的数据库, string str列名1, string str列名2, string str表名, string str视图名, string strIDS, List<string> lst表格列表项)
         {
-            List<string> iList = new List<string>();
+            List<string> lstSelectContent = new List<string>();
 
             #region 变量集
             string strDBConnect_UsedApp = string.Empty;             //应用库：执行查找操作
             string strDBConnect_SaveDB = string.Empty;              //应用DB库：临时数据库/也可以直接额归类到应用程序本身（数据库连接的字符串）
-            DataTable dt = new DataTable();                         //表格数据集
 
             string strSql = string.Empty;                           //Sql语句
 
@@ -174,11 +172,11 @@ namespace PELBENOR.AppCommon5
             strSql = " Select * From [" + str视图名 + "]";
             foreach (DataRow dr in SQLServerExecute.Execute_DataTable(strSql).Rows)
             {
-                iList.Add(dr["SelectContent"].ToString());
+                lstSelectContent.Add(dr["SelectContent"].ToString());
             }
             #endregion 返还处理
 
-            return iList;
+            return lstSelectContent;
         }
 
         /// <summary>
@@ -202,12 +200,11 @@ namespace PELBENOR.AppCommon5
         /// <returns></returns>
         public static List<string> Get_RepeatData_5_Column(string strAppKey_应用库, string str用户名_应用库, string str密码_应用库, string strAppKey_保存的数据库, string str用户名_保存的数据库, string str密码_保存的数据库, string str列名1, string str列名2, string str列名3, string str列名4, string str列名5, string str表名, string str视图名, string strIDS, List<string> lst表格列表项)
         {
-            List<string> iList = new List<string>();
+            List<string> lstSelectContent = new List<string>();
 
             #region 变量集
             string strDBConnect_UsedApp = string.Empty;             //应用库：执行查找操作
             string strDBConnect_SaveDB = string.Empty;              //应用DB库：临时数据库/也可以直接额归类到应用程序本身（数据库连接的字符串）
-            DataTable dt = new DataTable();                         //表格数据集
 
             string strSql = string.Empty;                           //Sql语句
 
@@ -263,11 +260,11 @@ namespace PELBENOR.AppCommon5
             strSql = " Select * From [" + str视图名 + "]";
             foreach (DataRow dr in SQLServerExecute.Execute_DataTable(strSql).Rows)
             {
-                iList.Add(dr["SelectContent"].ToString());
+                lstSelectContent.Add(dr["SelectContent"].ToString());
             }
             #endregion 返还处理
 
-            return iList;
+            return lstSelectContent;
         }
         #endregion 方法：组合的数据交换方法
 
@@ -337,14 +334,13 @@ namespace PELBENOR.AppCommon5
         /// <returns></returns>
         public static DataTable Compatible_GetDB_Drp_DT(string strAppKey, string str用户名, string str密码, string str表名, string str列名称)
         {
-            string strDBConnet = string.Empty;                          //数据库连接的字符串
+            string strDBConnect = string.Empty;                         //数据库连接的字符串
             string strSql = string.Empty;                               //Sql语句
-            DataTable dt = new DataTable();                             //数据集表格
 
 
             //获取数据
-            strDBConnet = SQLServerBasic.Get_DBConnect(strAppKey, str用户名, str密码);
-            SQLServerExecute.ConnectString = strDBConnet;
+            strDBConnect = SQLServerBasic.Get_DBConnect(strAppKey, str用户名, str密码);
+            SQLServerExecute.ConnectString = strDBConnect;
             strSql = " Select " + str列名称 + " From [" + str表名 + "]  Order By 排序数值 ASC ";
 
             return SQLServerExecute.Execute_DataTable(strSql);
@@ -360,7 +356,6 @@ namespace PELBENOR.AppCommon5
         /// <returns></returns>
         public static DataTable GetDB_Drp_DT(string str应用程序模块, string str类别区分)
         {
-            string strDBConnect = string.Empty;					//数据库连接的字符串
             string strSql = string.Empty;							//Sql语句
             DataTable dt = new DataTable();				//数据集表格
 
@@ -410,9 +405,7 @@ namespace PELBENOR.AppCommon5
         /// <returns></returns>
         public static DataTable Compatible_Get_JudgeYearData(string strAppKey, string str表名, string str排序)
         {
-            string strDBConnectet = string.Empty;                       //数据库连接的字符串
             string strSql = string.Empty;                               //Sql语句
-            DataTable dt = new DataTable();                             //数据集表格
 
             strSql = " Select * From [" + str表名 + "]  Where IsDisplay = '是' ";
 
@@ -438,9 +431,7 @@ namespace PELBENOR.AppCommon5
         /// <returns></returns>
         public static DataTable Compatible_Get_YearConfigContent(string strAppKey, string str表名)
         {
-            string strDBConnet = string.Empty;                          //数据库连接的字符串
             string strSql = string.Empty;                               //Sql语句
-            DataTable dt = new DataTable();                             //数据集表格
 
             strSql = " Select * From [" + str表名 + "]  Order By Year ASC ";
             return DB_SqlServer_CommSc.Execute_SQL_DT(strAppKey, Enum_DBUser_CBEMS.basicapp.ToString(), DbAccessCLS.DB_Pwd, strSql);
