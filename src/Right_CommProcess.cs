@@ -94,7 +94,7 @@ namespace PELBENOR.AppCommon5
                           " Where AppProgramModule = " + DB_CommSQL.Add_SingleQuote(Escape_SqlText(str应用程序模块)) + //------程序名
                           " AND LoginName = " + DB_CommSQL.Add_SingleQuote(Escape_SqlText(str登录名)) + //------登录名
                           " AND LoginPassword = " + DB_CommSQL.Add_SingleQuote(Escape_SqlText(str登录密码)) + //------登录密码
-                          " AND UserStatus = " + DB_CommSQL.Add_SingleQuote((object)Enum_CN_Common.用户状态.开启);//------用户状态为“开启”
+                          " AND UserStatus = " + DB_CommSQL.Add_SingleQuote(Enum_CN_Common.用户状态.开启);//------用户状态为“开启”
 
                 m_dtNew = DB_SqlServer_CommSc.Execute_SQL_DT(
                                               "AppKey_SomeDB_Connect_CBEMS_AppService",
