@@ -50,7 +50,6 @@ namespace PELBENOR.AppCommon5
             DataTable m_dtNew = new System.Data.DataTable();
 
             string strProgramCode = string.Empty;
-            string strPromptContent = string.Empty;
 
             //------获得应用程序模块的排序编码，即程序编码
             strProgramCode = Method_Common.获取_排序编码_程序编码(str应用程序模块, strTableName);
