@@ -344,7 +344,6 @@ namespace PELBENOR.AppCommon5
 
             int iNum = 0;
 
-            iNum = 0;
             foreach (string strItem in lstInCompanyNum_NotInMarketDept)
             {
                 iNum++;
@@ -378,7 +377,6 @@ namespace PELBENOR.AppCommon5
                   
             int iNum = 0;
 
-            iNum = 0;
             foreach (string strItem in lstInCompanyNum_NotInMarketDept)
             {
                 iNum++;
@@ -412,7 +410,6 @@ namespace PELBENOR.AppCommon5
 
             int iNum = 0;
 
-            iNum = 0;
             foreach (string strItem in lstMarketDept_NotIn_MarketDept)
             {
                 iNum++;
