@@ -51,7 +51,6 @@ namespace PELBENOR.AppCommon5
             string str备注,
             string str确定码)
         {
-            string str_select = string.Empty;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
             string strWhere2 = string.Empty;
@@ -96,7 +95,6 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static DataTable Get_CategoryConfig_Drp_DT(string str应用程序模块, string str类别区分)
         {
-            string str_select = string.Empty;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
 
@@ -120,7 +118,6 @@ namespace PELBENOR.AppCommon5
             string str类别区分,
             string strRightDiff)
         {
-            string str_select = string.Empty;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
             string strWhere2 = string.Empty;
@@ -148,7 +145,6 @@ namespace PELBENOR.AppCommon5
         public static int Get_ID_By_CategoryConfigContent(string strAppProgramModule, string strCategoryDiff, string strCategoryContent)
         {
             int iSeletctResult = 0;
-            string str_select = string.Empty;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
 
@@ -179,7 +175,6 @@ namespace PELBENOR.AppCommon5
         public static string Get_CategoryContent_By_ID(int iID)
         {
             string strSeletctResult = string.Empty;
-            string str_select = string.Empty;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
 
@@ -201,7 +196,6 @@ namespace PELBENOR.AppCommon5
 
         public static DataTable Get_CategoryConfig_Drp_DT_Contain_OrderNum(string str应用程序模块, string str类别区分)
         {
-            string str_select = string.Empty;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
 

@@ -54,7 +54,6 @@ namespace PELBENOR.AppCommon5
 
         public static DataTable Get_MonthConfig_Content(string str应用程序模块, string str用户名)
         {
-            string str_select = string.Empty;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
 
@@ -77,7 +76,6 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static DataTable Get_JudgeMonth_DT(string str应用程序模块, string str用户名, string str排序)
         {
-            string str_select = string.Empty;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
 
@@ -108,7 +106,6 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static DataTable Get_AllMonth_DT(string str应用程序模块, string str用户名, string str排序)
         {
-            string str_select = string.Empty;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
 

@@ -23,7 +23,6 @@ namespace PELBENOR.AppCommon5
 
         public static DataTable Get_YearConfig_Content(string str应用程序模块, string str用户名)
         {
-            string str_select = string.Empty;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
 
@@ -46,7 +45,6 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static DataTable Get_JudgeYear_DT(string str应用程序模块, string str用户名, string str排序)
         {
-            string str_select = string.Empty;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
 
@@ -77,7 +75,6 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static DataTable Get_AllYear_DT(string str应用程序模块, string str用户名, string str排序)
         {
-            string str_select = string.Empty;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
 

@@ -38,7 +38,6 @@ namespace PELBENOR.AppCommon5
             string str登录名,
             ComboBox drp更新状态)
         {
-            string str_select = string.Empty;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
             string strWhere2 = string.Empty;
@@ -70,7 +69,6 @@ namespace PELBENOR.AppCommon5
             ComboBox drp更新状态,
             string str分系统名称)
         {
-            string str_select = string.Empty;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
             string strWhere2 = string.Empty;
@@ -101,7 +99,6 @@ namespace PELBENOR.AppCommon5
             string strTableName,
             string str分系统名称)
         {
-            string str_select = string.Empty;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
             
