@@ -144,7 +144,7 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static int Get_ID_By_CategoryConfigContent(string strAppProgramModule, string strCategoryDiff, string strCategoryContent)
         {
-            int iSeletctResult = 0;
+            int iSelectResult = 0;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
 
@@ -162,10 +162,10 @@ namespace PELBENOR.AppCommon5
             // Rows where ID holds a non-numeric value would make Convert.ToInt32 throw here.
             if (dt.Rows.Count > 0)
             {
-                iSeletctResult = Convert.ToInt32(dt.Rows[0]["ID"].ToString());
+                iSelectResult = Convert.ToInt32(dt.Rows[0]["ID"].ToString());
             }
 
-            return iSeletctResult;
+            return iSelectResult;
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static string Get_CategoryContent_By_ID(int iID)
         {
-            string strSeletctResult = string.Empty;
+            string strSelectResult = string.Empty;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
 
@@ -188,10 +188,10 @@ namespace PELBENOR.AppCommon5
 
             if (dt.Rows.Count > 0)
             {
-                strSeletctResult = dt.Rows[0]["CategoryContent"].ToString();
+                strSelectResult = dt.Rows[0]["CategoryContent"].ToString();
             }
 
-            return strSeletctResult;
+            return strSelectResult;
         }
 
         public static DataTable Get_CategoryConfig_Drp_DT_Contain_OrderNum(string str应用程序模块, string str类别区分)
