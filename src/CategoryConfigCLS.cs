@@ -216,13 +216,13 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static bool Return_AllOption_Flag(DataRowCollection drcRow, string strFieldName)
         {
-            bool iValue = false;
+            bool bFlag = false;
 
             foreach (DataRow dr in drcRow)
             {
                 if (dr[strFieldName].ToString() == string.Empty)
                 {
-                    iValue = true;
+                    bFlag = true;
                     break;
                 }
                 else
@@ -230,7 +230,7 @@ namespace PELBENOR.AppCommon5
                     continue;
                 }
             }
-            return iValue;
+            return bFlag;
         }
 
         #region DataGridView表头固定
