@@ -250,7 +250,7 @@ namespace PELBENOR.AppCommon5
         public static string[] Create_DisplayNumConfig_RowData(DataRow dr, int i)
         {
            
-            string[] obj = {   
+            string[] strRowValues = {   
                 dr["ID"].ToString(),
 
 
@@ -266,7 +266,7 @@ namespace PELBENOR.AppCommon5
 
             };
 
-            return obj;
+            return strRowValues;
         }
 
         /// <summary>

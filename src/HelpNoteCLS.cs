@@ -61,19 +61,19 @@ namespace PELBENOR.AppCommon5
 
             // Only indexes 0 to 3 are filled; the rest stay null. The length exceeds the grid's
             // four columns.
-            string[] obj = new string[1000];
+            string[] strRowValues = new string[1000];
 
 
-            obj[0] = dr["ID"].ToString();
+            strRowValues[0] = dr["ID"].ToString();
 
-            obj[1] = EnumControl_CN_Common.数据状态.文件.ToString();
+            strRowValues[1] = EnumControl_CN_Common.数据状态.文件.ToString();
 
-            obj[2] = (i + 1).ToString();
+            strRowValues[2] = (i + 1).ToString();
 
             //linkColumn 链接内容
-            obj[3] = dr["帮助说明"].ToString();
+            strRowValues[3] = dr["帮助说明"].ToString();
 
-            return obj;
+            return strRowValues;
         }
 
 
@@ -83,19 +83,19 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static string[] Create_HelpNote_RowData(string str文件名, int i)
         {
-            string[] obj = new string[1000];
+            string[] strRowValues = new string[1000];
 
 
-            obj[0] = i.ToString();
+            strRowValues[0] = i.ToString();
 
-            obj[1] = EnumControl_CN_Common.数据状态.文件.ToString();
+            strRowValues[1] = EnumControl_CN_Common.数据状态.文件.ToString();
 
-            obj[2] = (i + 1).ToString();
+            strRowValues[2] = (i + 1).ToString();
             
             //linkColumn 链接内容
-            obj[3] = str文件名;
+            strRowValues[3] = str文件名;
 
-            return obj;
+            return strRowValues;
         }
         #endregion
     }

@@ -222,7 +222,7 @@ namespace PELBENOR.AppCommon5
         public static string[] Create_MenuItemConfig_RowData(DataRow dr, int i)
         {
 
-            string[] obj = {
+            string[] strRowValues = {
                 dr["ID"].ToString(),
 
                 
@@ -244,7 +244,7 @@ namespace PELBENOR.AppCommon5
 
             };
 
-            return obj;
+            return strRowValues;
         }
 
         private static string Get_SqlText(string str)
