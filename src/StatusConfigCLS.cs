@@ -54,7 +54,6 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static System.Data.DataTable Get_StatusConfig_Content(string str应用程序模块, string str状态区分, string str是否显示, string str状态内容, string str备注, string str确定码)
         {
-            string strErrInfo = string.Empty; //执行过程中的错误信息
             System.Data.DataTable dt00 = new System.Data.DataTable();
 
             string strSQL = string.Empty;
@@ -108,7 +107,6 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static System.Data.DataTable Get_StatusConfig_Drp_DT(string str应用程序模块, string str状态区分)
         {
-            string strErrInfo = string.Empty; //执行过程中的错误信息
             System.Data.DataTable dt00 = new System.Data.DataTable();
 
             string strSQL = string.Empty;
@@ -134,7 +132,6 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static System.Data.DataTable Get_StatusConfig_Drp_DT(string str应用程序模块, string str状态区分, string str状态分组)
         {
-            string strErrInfo = string.Empty; //执行过程中的错误信息
             System.Data.DataTable dt00 = new System.Data.DataTable();
 
             string strSQL = string.Empty;
@@ -164,7 +161,6 @@ namespace PELBENOR.AppCommon5
             string strStatusContent)
         {
             int int00_ID = 0;
-            string strErrInfo = string.Empty; //执行过程中的错误信息
             System.Data.DataTable dt00 = new System.Data.DataTable();
 
             string strSQL = string.Empty;
