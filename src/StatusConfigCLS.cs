@@ -54,7 +54,7 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static System.Data.DataTable Get_StatusConfig_Content(string str应用程序模块, string str状态区分, string str是否显示, string str状态内容, string str备注, string str确定码)
         {
-            System.Data.DataTable dt00 = new System.Data.DataTable();
+            System.Data.DataTable dt = new System.Data.DataTable();
 
             string strSQL = string.Empty;
             string str调用方法 = string.Empty;
@@ -93,13 +93,13 @@ namespace PELBENOR.AppCommon5
                 + " Order By OrderNumber ASC ";
 
             str调用方法 = "AppKey_SomeDB_Connect_CBEMS_AppService";
-            dt00 = DB_SqlServer_CommSc.Execute_SQL_DT(
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT(
                 str调用方法,
                 "basicapp",
                 DbAccessCLS.DB_Pwd,
                 strSQL);
 
-            return dt00;
+            return dt;
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static System.Data.DataTable Get_StatusConfig_Drp_DT(string str应用程序模块, string str状态区分)
         {
-            System.Data.DataTable dt00 = new System.Data.DataTable();
+            System.Data.DataTable dt = new System.Data.DataTable();
 
             string strSQL = string.Empty;
 
@@ -118,13 +118,13 @@ namespace PELBENOR.AppCommon5
 
             string str调用方法 = string.Empty;
             str调用方法 = "AppKey_SomeDB_Connect_CBEMS_AppService";
-            dt00 = DB_SqlServer_CommSc.Execute_SQL_DT(
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT(
                 str调用方法,
                 "basicapp",
                 DbAccessCLS.DB_Pwd,
                 strSQL);
 
-            return dt00;
+            return dt;
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static System.Data.DataTable Get_StatusConfig_Drp_DT(string str应用程序模块, string str状态区分, string str状态分组)
         {
-            System.Data.DataTable dt00 = new System.Data.DataTable();
+            System.Data.DataTable dt = new System.Data.DataTable();
 
             string strSQL = string.Empty;
 
@@ -143,13 +143,13 @@ namespace PELBENOR.AppCommon5
 
             string str调用方法 = string.Empty;
             str调用方法 = "AppKey_SomeDB_Connect_CBEMS_AppService";
-            dt00 = DB_SqlServer_CommSc.Execute_SQL_DT(
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT(
                 str调用方法,
                 "basicapp",
                 DbAccessCLS.DB_Pwd,
                 strSQL);
 
-            return dt00;
+            return dt;
         }
 
 
@@ -161,7 +161,7 @@ namespace PELBENOR.AppCommon5
             string strStatusContent)
         {
             int int00_ID = 0;
-            System.Data.DataTable dt00 = new System.Data.DataTable();
+            System.Data.DataTable dt = new System.Data.DataTable();
 
             string strSQL = string.Empty;
 
@@ -173,16 +173,16 @@ namespace PELBENOR.AppCommon5
 
             string str调用方法 = string.Empty;
             str调用方法 = "AppKey_SomeDB_Connect_CBEMS_AppService";
-            dt00 = DB_SqlServer_CommSc.Execute_SQL_DT(
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT(
                 str调用方法,
                 "basicapp",
                 DbAccessCLS.DB_Pwd,
                 strSQL);
 
-            if (dt00.Rows.Count > 0)
+            if (dt.Rows.Count > 0)
             {
                 // The ID is parsed from its text form. A non-numeric value throws here.
-                int00_ID = Convert.ToInt32(dt00.Rows[0]["ID"].ToString());
+                int00_ID = Convert.ToInt32(dt.Rows[0]["ID"].ToString());
             }
 
             return int00_ID;
