@@ -159,7 +159,7 @@ namespace PELBENOR.AppCommon5
             string strAppProgramModule, string strWorkflowDiff,
             string strWorkflowContent)
         {
-            int int00_ID = 0;
+            int iID = 0;
             System.Data.DataTable dt = new System.Data.DataTable();
 
             string strSQL = string.Empty;
@@ -181,10 +181,10 @@ namespace PELBENOR.AppCommon5
             if (dt.Rows.Count > 0)
             {
                 // The ID is parsed from its text form. A non-numeric value throws here.
-                int00_ID = Convert.ToInt32(dt.Rows[0]["ID"].ToString());
+                iID = Convert.ToInt32(dt.Rows[0]["ID"].ToString());
             }
 
-            return int00_ID;
+            return iID;
         }
 
 
