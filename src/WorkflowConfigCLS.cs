@@ -57,7 +57,6 @@ namespace PELBENOR.AppCommon5
             System.Data.DataTable dt = new System.Data.DataTable();
 
             string strSQL = string.Empty;
-            string str调用方法 = string.Empty;
             string str条件_是否显示 = string.Empty;
             string str条件_确定码 = string.Empty;
 
@@ -92,9 +91,8 @@ namespace PELBENOR.AppCommon5
                 + str条件_确定码
                 + " Order By OrderNumber ASC ";
 
-            str调用方法 = "AppKey_SomeDB_Connect_CBEMS_AppService";
             dt = DB_SqlServer_CommSc.Execute_SQL_DT(
-                str调用方法,
+                "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
                 DbAccessCLS.DB_Pwd,
                 strSQL);
@@ -116,10 +114,8 @@ namespace PELBENOR.AppCommon5
                  + " AND WorkflowDiff = '" + Escape_SqlText(str流转区分) + "' AND IsDisplay = '是' "
                  + " Order By OrderNumber ASC ";
 
-            string str调用方法 = string.Empty;
-            str调用方法 = "AppKey_SomeDB_Connect_CBEMS_AppService";
             dt = DB_SqlServer_CommSc.Execute_SQL_DT(
-                str调用方法,
+                "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
                 DbAccessCLS.DB_Pwd,
                 strSQL);
@@ -141,10 +137,8 @@ namespace PELBENOR.AppCommon5
                  + " AND WorkflowDiff = '" + Escape_SqlText(str流转区分) + "' AND WorkflowGroup = '" + Escape_SqlText(str流转分组) + "' AND IsDisplay = '是' "
                  + " Order By OrderNumber ASC ";
 
-            string str调用方法 = string.Empty;
-            str调用方法 = "AppKey_SomeDB_Connect_CBEMS_AppService";
             dt = DB_SqlServer_CommSc.Execute_SQL_DT(
-                str调用方法,
+                "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
                 DbAccessCLS.DB_Pwd,
                 strSQL);
@@ -170,10 +164,8 @@ namespace PELBENOR.AppCommon5
                 + " AND IsDisplay = '是' "
                  + " Order By OrderNumber ASC ";
 
-            string str调用方法 = string.Empty;
-            str调用方法 = "AppKey_SomeDB_Connect_CBEMS_AppService";
             dt = DB_SqlServer_CommSc.Execute_SQL_DT(
-                str调用方法,
+                "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
                 DbAccessCLS.DB_Pwd,
                 strSQL);
