@@ -213,14 +213,14 @@ namespace PELBENOR.AppCommon5
             dgv状态配置.Columns["col排序数值"].Width = 85;
 
             //判定的结果
-            DataGridViewComboBoxColumn dgvt判定结果 = new DataGridViewComboBoxColumn();
+            DataGridViewComboBoxColumn dgvt状态分组 = new DataGridViewComboBoxColumn();
             // Combo items are the 状态分组 member names, which are also the texts stored in
             // StatusGroup. Renaming a member breaks the match with existing rows.
-            WinForm_CommFormAndControl.Init_DGV_drpList(dgvt判定结果, "col状态分组", "状态分组\n(S*)");
-            dgvt判定结果.Items.Add(EnumDrp_CN_Common.状态分组.未完成_多项.ToString());
-            dgvt判定结果.Items.Add(EnumDrp_CN_Common.状态分组.已完成_单项.ToString());
-            dgvt判定结果.Items.Add(EnumDrp_CN_Common.状态分组.其他_单项.ToString());
-            dgv状态配置.Columns.Add(dgvt判定结果);
+            WinForm_CommFormAndControl.Init_DGV_drpList(dgvt状态分组, "col状态分组", "状态分组\n(S*)");
+            dgvt状态分组.Items.Add(EnumDrp_CN_Common.状态分组.未完成_多项.ToString());
+            dgvt状态分组.Items.Add(EnumDrp_CN_Common.状态分组.已完成_单项.ToString());
+            dgvt状态分组.Items.Add(EnumDrp_CN_Common.状态分组.其他_单项.ToString());
+            dgv状态配置.Columns.Add(dgvt状态分组);
             dgv状态配置.Columns["col状态分组"].Width = 100;
 
             //判定的结果
@@ -273,12 +273,12 @@ namespace PELBENOR.AppCommon5
             dgv状态配置.Columns["col排序数值"].Width = 85;
 
             //判定的结果
-            DataGridViewComboBoxColumn dgvt判定结果 = new DataGridViewComboBoxColumn();
-            WinForm_CommFormAndControl.Init_DGV_drpList(dgvt判定结果, "col状态分组", "状态分组\n(S*)");
-            dgvt判定结果.Items.Add(EnumDrp_CN_Common.状态分组.未完成_多项.ToString());
-            dgvt判定结果.Items.Add(EnumDrp_CN_Common.状态分组.已完成_单项.ToString());
-            dgvt判定结果.Items.Add(EnumDrp_CN_Common.状态分组.其他_单项.ToString());
-            dgv状态配置.Columns.Add(dgvt判定结果);
+            DataGridViewComboBoxColumn dgvt状态分组 = new DataGridViewComboBoxColumn();
+            WinForm_CommFormAndControl.Init_DGV_drpList(dgvt状态分组, "col状态分组", "状态分组\n(S*)");
+            dgvt状态分组.Items.Add(EnumDrp_CN_Common.状态分组.未完成_多项.ToString());
+            dgvt状态分组.Items.Add(EnumDrp_CN_Common.状态分组.已完成_单项.ToString());
+            dgvt状态分组.Items.Add(EnumDrp_CN_Common.状态分组.其他_单项.ToString());
+            dgv状态配置.Columns.Add(dgvt状态分组);
             dgv状态配置.Columns["col状态分组"].Width = 110;
 
             //判定的结果

@@ -215,13 +215,13 @@ namespace PELBENOR.AppCommon5
             dgv流转配置.Columns["col排序数值"].Width = 85;
 
             //判定的结果
-            DataGridViewComboBoxColumn dgvt判定结果 = new DataGridViewComboBoxColumn();
+            DataGridViewComboBoxColumn dgvt是否显示 = new DataGridViewComboBoxColumn();
             // The combo only accepts the 是 and 否 names, which are the same texts stored in
             // IsDisplay.
-            WinForm_CommFormAndControl.Init_DGV_drpList(dgvt判定结果, "col是否显示", "是否显示\n(S*)");
-            dgvt判定结果.Items.Add(EnumDrp_CN_Common.是否.是.ToString());
-            dgvt判定结果.Items.Add(EnumDrp_CN_Common.是否.否.ToString());
-            dgv流转配置.Columns.Add(dgvt判定结果);
+            WinForm_CommFormAndControl.Init_DGV_drpList(dgvt是否显示, "col是否显示", "是否显示\n(S*)");
+            dgvt是否显示.Items.Add(EnumDrp_CN_Common.是否.是.ToString());
+            dgvt是否显示.Items.Add(EnumDrp_CN_Common.是否.否.ToString());
+            dgv流转配置.Columns.Add(dgvt是否显示);
             dgv流转配置.Columns["col是否显示"].Width = 75;
 
             dgv流转配置.Columns.Add("col备注", "备注\n(W)");
@@ -264,11 +264,11 @@ namespace PELBENOR.AppCommon5
             dgv流转配置.Columns["col排序数值"].Width = 85;
 
             //判定的结果
-            DataGridViewComboBoxColumn dgvt判定结果 = new DataGridViewComboBoxColumn();
-            WinForm_CommFormAndControl.Init_DGV_drpList(dgvt判定结果, "col是否显示", "是否显示\n(S*)");
-            dgvt判定结果.Items.Add(EnumDrp_CN_Common.是否.是.ToString());
-            dgvt判定结果.Items.Add(EnumDrp_CN_Common.是否.否.ToString());
-            dgv流转配置.Columns.Add(dgvt判定结果);
+            DataGridViewComboBoxColumn dgvt是否显示 = new DataGridViewComboBoxColumn();
+            WinForm_CommFormAndControl.Init_DGV_drpList(dgvt是否显示, "col是否显示", "是否显示\n(S*)");
+            dgvt是否显示.Items.Add(EnumDrp_CN_Common.是否.是.ToString());
+            dgvt是否显示.Items.Add(EnumDrp_CN_Common.是否.否.ToString());
+            dgv流转配置.Columns.Add(dgvt是否显示);
             dgv流转配置.Columns["col是否显示"].Width = 75;
 
             dgv流转配置.Columns.Add("col备注", "备注\n(W)");
