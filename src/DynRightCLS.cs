@@ -178,10 +178,10 @@ namespace PELBENOR.AppCommon5
 
             // Link column, so module names can be clicked. It stays editable, unlike the other
             // grey read-only columns.
-            DataGridViewLinkColumn c = new DataGridViewLinkColumn();
-            c.Name = "col应用程序模块";
-            c.HeaderText = "应用程序模块\n(R-Link)";
-            dgv动态权限.Columns.Add(c);
+            DataGridViewLinkColumn linkColumn = new DataGridViewLinkColumn();
+            linkColumn.Name = "col应用程序模块";
+            linkColumn.HeaderText = "应用程序模块\n(R-Link)";
+            dgv动态权限.Columns.Add(linkColumn);
             dgv动态权限.Columns["col应用程序模块"].Width = 235;
 
             dgv动态权限.Columns.Add("col人员类别", "人员类别\n(R)");
@@ -248,10 +248,10 @@ namespace PELBENOR.AppCommon5
             dgv动态权限.Columns["col模块编码"].ReadOnly = true;
             dgv动态权限.Columns["col模块编码"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
 
-            DataGridViewLinkColumn c = new DataGridViewLinkColumn();
-            c.Name = "col应用程序模块";
-            c.HeaderText = "应用程序模块\n(R-Link)";
-            dgv动态权限.Columns.Add(c);
+            DataGridViewLinkColumn linkColumn = new DataGridViewLinkColumn();
+            linkColumn.Name = "col应用程序模块";
+            linkColumn.HeaderText = "应用程序模块\n(R-Link)";
+            dgv动态权限.Columns.Add(linkColumn);
             dgv动态权限.Columns["col应用程序模块"].Width = 200;            
 
             dgv动态权限.Columns.Add("col人员类别", "人员类别\n(R)");
