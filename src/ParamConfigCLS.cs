@@ -171,11 +171,11 @@ namespace PELBENOR.AppCommon5
             dgv.Columns.Add("col排序数值", "排序数值\n(W*)");
             dgv.Columns["col排序数值"].Width = 85;
             // The enabled column is a drop-down with only the yes and no options.
-            DataGridViewComboBoxColumn c2 = new DataGridViewComboBoxColumn();
-            WinForm_CommFormAndControl.Init_DGV_drpList(c2, "col是否显示", "是否启用\n(S*)");
-            c2.Items.Add(EnumDrp_CN_Common.是否.是.ToString());
-            c2.Items.Add(EnumDrp_CN_Common.是否.否.ToString());
-            dgv.Columns.Add(c2);
+            DataGridViewComboBoxColumn colSIsUse = new DataGridViewComboBoxColumn();
+            WinForm_CommFormAndControl.Init_DGV_drpList(colSIsUse, "col是否显示", "是否启用\n(S*)");
+            colSIsUse.Items.Add(EnumDrp_CN_Common.是否.是.ToString());
+            colSIsUse.Items.Add(EnumDrp_CN_Common.是否.否.ToString());
+            dgv.Columns.Add(colSIsUse);
             dgv.Columns["col是否显示"].Width = 75;
 
             dgv.Columns.Add("col备注", "备注\n(W)");
