@@ -32,7 +32,7 @@ namespace PELBENOR.AppCommon5
             DataTable dt = new DataTable();
 
             string str_是否可用 = string.Empty;
-            string str_StrSQL = string.Empty;
+            string str_确定码 = string.Empty;
 
             //--是否可用--Start
             if (str是否可用 == EnumDrp_CN_Common.通用选项.全部.ToString())
@@ -48,11 +48,11 @@ namespace PELBENOR.AppCommon5
             //--确定码--Start
             if (str确定码 == string.Empty)
             {
-                str_StrSQL = string.Empty;
+                str_确定码 = string.Empty;
             }
             else
             {
-                str_StrSQL = " AND ID in (" + DbAccessCLS.Filter_IdList(str确定码) + ") ";
+                str_确定码 = " AND ID in (" + DbAccessCLS.Filter_IdList(str确定码) + ") ";
             }
             //--确定码--End
 
@@ -62,7 +62,7 @@ namespace PELBENOR.AppCommon5
                       " AND ParamDiff = '" + DbAccessCLS.Escape_Text(str参数区分) + "' " +
                       " AND (ParamContent like '%" + DbAccessCLS.Escape_Text(str参数内容) + "%') " +
                       " AND (Remark like '%" + DbAccessCLS.Escape_Text(str备注) + "%') " +
-                      str_StrSQL +
+                      str_确定码 +
                       " Order By OrderNumber ASC ";//将记录从小到大进行排序
             dt = DB_SqlServer_CommSc.Execute_SQL_DT(
                  DbAccessCLS.DB_AppKey, 
