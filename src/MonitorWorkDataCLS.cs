@@ -94,11 +94,11 @@ namespace PELBENOR.AppCommon5
             string str_SQL = string.Empty;
             DataTable dt = new DataTable();
 
-            string str_TryCatch_RunTime;//--运行时间长毫秒
+            string str_RunTime;//--运行时间长毫秒
             string str_StaTime_EndTime_Run_SumTime;//--运行程序的累计时间（段/分散）
             TimeSpan t_StaTime_EndTime;
 
-            str_TryCatch_RunTime = Time_Common.Get_RunTime_Milliseconds(time登录时间, time关闭时间);
+            str_RunTime = Time_Common.Get_RunTime_Milliseconds(time登录时间, time关闭时间);
 
             #region ================== 算出累计时间 ==================
             // The newest row of this user and module that already has a run total other than 0
@@ -132,7 +132,7 @@ namespace PELBENOR.AppCommon5
 
             str_SQL = " Update [0T_" + EnumDBSqlServer_CN_Common.业务数据监控_通用版_表名.CommWork_Monitor_RunProgram_WorkData.ToString() + "] " +
                       " Set [CloseTime]= '" + time关闭时间.ToString("s") + "'," +
-                                              "[Run_TimeSpan]= '" + DbAccessCLS.Escape_Text(str_TryCatch_RunTime) + "'," +
+                                              "[Run_TimeSpan]= '" + DbAccessCLS.Escape_Text(str_RunTime) + "'," +
                                               "[Run_SumTime]= '" + str_StaTime_EndTime_Run_SumTime + "'" +
                         " Where ID = " + Convert.ToInt32(strID).ToString();
             DB_SqlServer_CommSc.Execute_SQL_NonQuery(

@@ -20,10 +20,10 @@ namespace PELBENOR.AppCommon5
             string str_SQL = string.Empty;
             DataTable dt = new DataTable();
 
-            string str_TryCatch_RunTime;//--运行时间
+            string str_RunTime;//--运行时间
             string str_StaTime_EndTime_Run_SumTime;//--运行程序的累计时间（段/分散）
             int int_ConversionNum;//--累计次数
-            str_TryCatch_RunTime = Time_Common.Get_RunTime_Milliseconds(time运行的开始时间, time运行的结束时间);
+            str_RunTime = Time_Common.Get_RunTime_Milliseconds(time运行的开始时间, time运行的结束时间);
 
             #region ================== 算出累计次数与累计时间 ==================
             // Counts and totals run on from the newest row of the same program code.
@@ -62,7 +62,7 @@ namespace PELBENOR.AppCommon5
                               "'" + DbAccessCLS.Escape_Text(str任务计划名称) + "'," +
                               "'" + time运行的开始时间.ToString("s") + "'," +
                               "'" + time运行的结束时间.ToString("s") + "'," +
-                              "'" + DbAccessCLS.Escape_Text(str_TryCatch_RunTime) + "'," +
+                              "'" + DbAccessCLS.Escape_Text(str_RunTime) + "'," +
                               int_ConversionNum.ToString() + "," +
                               "'" + str_StaTime_EndTime_Run_SumTime + "'," +
                               "'" + DbAccessCLS.Escape_Text(str程序消息) + "'," +
