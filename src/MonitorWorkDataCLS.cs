@@ -19,7 +19,7 @@ namespace PELBENOR.AppCommon5
             string str_SQL = string.Empty;
             DataTable dt = new DataTable();
 
-            int int_名称递增 = 0;
+            int int_Login_SumNum = 0;
             string str_检索码 = string.Empty;
 
             #region ================== 查询出相关的记录 - 1 ==================
@@ -36,11 +36,11 @@ namespace PELBENOR.AppCommon5
             {
                 // A module whose newest row holds 7 gets 8 on this login; with no rows yet, the
                 // count starts at 1.
-                int_名称递增 = Convert.ToInt32(dt.Rows[0]["Login_SumNum"]) + 1;
+                int_Login_SumNum = Convert.ToInt32(dt.Rows[0]["Login_SumNum"]) + 1;
             }
             else
             {
-                int_名称递增 = 1;
+                int_Login_SumNum = 1;
             }
             #endregion 查询出相关的记录 - 1
             // The login time is written as ISO 8601 text ("s"), which the database reads the same
@@ -53,7 +53,7 @@ namespace PELBENOR.AppCommon5
                       "Values('" + DbAccessCLS.Escape_Text(PPsc_Common_LoginInfo.PP_strSubSys) + "'," + "'" + DbAccessCLS.Escape_Text(PPsc_Common_LoginInfo.PP_strProgramCode) + "'," +
                       "'" + DbAccessCLS.Escape_Text(PPsc_Common_LoginInfo.PP_strAppModule) + "'," +
                       "'" + DbAccessCLS.Escape_Text(PPsc_Common_LoginInfo.PP_strUserName) + "',"  + "'" + DbAccessCLS.Escape_Text(PPsc_Common_LoginInfo.PP_strHumanCategory) + "'," +
-                      "'" + time登录时间.ToString("s") + "'," + int_名称递增.ToString() + "," + "'" + DbAccessCLS.Escape_Text(str网卡的MAC地址) + "')";
+                      "'" + time登录时间.ToString("s") + "'," + int_Login_SumNum.ToString() + "," + "'" + DbAccessCLS.Escape_Text(str网卡的MAC地址) + "')";
             DB_SqlServer_CommSc.Execute_SQL_NonQuery(
                 DbAccessCLS.DB_AppKey,
                 DbAccessCLS.DB_Uid,

@@ -22,7 +22,7 @@ namespace PELBENOR.AppCommon5
 
             string str_RunTime;//--运行时间
             string str_StaTime_EndTime_Run_SumTime;//--运行程序的累计时间（段/分散）
-            int int_ConversionNum;//--累计次数
+            int int_Run_SumNum;//--累计次数
             str_RunTime = Time_Common.Get_RunTime_Milliseconds(time运行的开始时间, time运行的结束时间);
 
             #region ================== 算出累计次数与累计时间 ==================
@@ -39,7 +39,7 @@ namespace PELBENOR.AppCommon5
             if (dt.Rows.Count == 1)
             {
                 // A newest count of 4 makes this run 5; with no rows the count starts at 1.
-                int_ConversionNum = Convert.ToInt32(dt.Rows[0]["Run_SumNum"])+1;
+                int_Run_SumNum = Convert.ToInt32(dt.Rows[0]["Run_SumNum"])+1;
                 // The stored total must be in a format TimeSpan.Parse reads; a 00:05:00 total plus
                 // a 00:02:00 run gives 00:07:00.
                 t_StaTime_EndTime = TimeSpan.Parse(dt.Rows[0]["Run_SumTime"].ToString());
@@ -48,7 +48,7 @@ namespace PELBENOR.AppCommon5
             }
             else
             {
-                int_ConversionNum = 1;
+                int_Run_SumNum = 1;
                 t_StaTime_EndTime = time运行的结束时间.Subtract(time运行的开始时间);
                 str_StaTime_EndTime_Run_SumTime = t_StaTime_EndTime.ToString();
             }
@@ -63,7 +63,7 @@ namespace PELBENOR.AppCommon5
                               "'" + time运行的开始时间.ToString("s") + "'," +
                               "'" + time运行的结束时间.ToString("s") + "'," +
                               "'" + DbAccessCLS.Escape_Text(str_RunTime) + "'," +
-                              int_ConversionNum.ToString() + "," +
+                              int_Run_SumNum.ToString() + "," +
                               "'" + str_StaTime_EndTime_Run_SumTime + "'," +
                               "'" + DbAccessCLS.Escape_Text(str程序消息) + "'," +
                               "'" + DbAccessCLS.Escape_Text(str运行模式) + "'," +
