@@ -25,64 +25,64 @@ namespace PELBENOR.AppCommon5
             )
         {
             
-            DataGridView dgv面板回调说明 = new DataGridView();
+            DataGridView dgv = new DataGridView();
 
-            dgv面板回调说明.ReadOnly = false;
+            dgv.ReadOnly = false;
             //列名显示ID
-            dgv面板回调说明.Columns.Add("colID", "ID");
-            dgv面板回调说明.Columns["colID"].Visible = false;
+            dgv.Columns.Add("colID", "ID");
+            dgv.Columns["colID"].Visible = false;
 
-            dgv面板回调说明.Columns.Add("col数据状态", "数据状态\n(PG)");
-            dgv面板回调说明.Columns["col数据状态"].Width = 100;
-            dgv面板回调说明.Columns["col数据状态"].ReadOnly = true;
-            dgv面板回调说明.Columns["col数据状态"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
+            dgv.Columns.Add("col数据状态", "数据状态\n(PG)");
+            dgv.Columns["col数据状态"].Width = 100;
+            dgv.Columns["col数据状态"].ReadOnly = true;
+            dgv.Columns["col数据状态"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
 
-            dgv面板回调说明.Columns.Add("col序号", "序号\n(PG-C)");
-            dgv面板回调说明.Columns["col序号"].Width = 60;
-            dgv面板回调说明.Columns["col序号"].ReadOnly = true;
-            dgv面板回调说明.Columns["col序号"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
+            dgv.Columns.Add("col序号", "序号\n(PG-C)");
+            dgv.Columns["col序号"].Width = 60;
+            dgv.Columns["col序号"].ReadOnly = true;
+            dgv.Columns["col序号"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
 
 
             if (b发布状态)
             {
-                dgv面板回调说明.Columns.Add("col窗体菜单名称", "窗体菜单名称\n(R)");
-                dgv面板回调说明.Columns["col窗体菜单名称"].Width = 160;
-                dgv面板回调说明.Columns["col窗体菜单名称"].ReadOnly = true;
-                dgv面板回调说明.Columns["col窗体菜单名称"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
+                dgv.Columns.Add("col窗体菜单名称", "窗体菜单名称\n(R)");
+                dgv.Columns["col窗体菜单名称"].Width = 160;
+                dgv.Columns["col窗体菜单名称"].ReadOnly = true;
+                dgv.Columns["col窗体菜单名称"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
 
-                dgv面板回调说明.Columns.Add("col说明", "说明\n(R)");
-                dgv面板回调说明.Columns["col说明"].Width = 400;
-                dgv面板回调说明.Columns["col说明"].ReadOnly = true;
-                dgv面板回调说明.Columns["col说明"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
+                dgv.Columns.Add("col说明", "说明\n(R)");
+                dgv.Columns["col说明"].Width = 400;
+                dgv.Columns["col说明"].ReadOnly = true;
+                dgv.Columns["col说明"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
 
-                dgv面板回调说明.Columns.Add("col排序数值", "排序数值\n(R)");
-                dgv面板回调说明.Columns["col排序数值"].Width = 85;
-                dgv面板回调说明.Columns["col排序数值"].ReadOnly = true;
-                dgv面板回调说明.Columns["col排序数值"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
+                dgv.Columns.Add("col排序数值", "排序数值\n(R)");
+                dgv.Columns["col排序数值"].Width = 85;
+                dgv.Columns["col排序数值"].ReadOnly = true;
+                dgv.Columns["col排序数值"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
 
 
-                dgv面板回调说明.Columns.Add("col备注", "备注\n(R)");
-                dgv面板回调说明.Columns["col备注"].Width = 200;
-                dgv面板回调说明.Columns["col备注"].ReadOnly = true;
-                dgv面板回调说明.Columns["col备注"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
+                dgv.Columns.Add("col备注", "备注\n(R)");
+                dgv.Columns["col备注"].Width = 200;
+                dgv.Columns["col备注"].ReadOnly = true;
+                dgv.Columns["col备注"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
             }
             else
             {
-                dgv面板回调说明.Columns.Add("col窗体菜单名称", "窗体菜单名称\n(W*)");
-                dgv面板回调说明.Columns["col窗体菜单名称"].Width = 160;
+                dgv.Columns.Add("col窗体菜单名称", "窗体菜单名称\n(W*)");
+                dgv.Columns["col窗体菜单名称"].Width = 160;
 
-                dgv面板回调说明.Columns.Add("col说明", "说明\n(W*)");
-                dgv面板回调说明.Columns["col说明"].Width = 400;
+                dgv.Columns.Add("col说明", "说明\n(W*)");
+                dgv.Columns["col说明"].Width = 400;
 
-                dgv面板回调说明.Columns.Add("col排序数值", "排序数值\n(W*)");
-                dgv面板回调说明.Columns["col排序数值"].Width = 85;
+                dgv.Columns.Add("col排序数值", "排序数值\n(W*)");
+                dgv.Columns["col排序数值"].Width = 85;
 
-                dgv面板回调说明.Columns.Add("col备注", "备注\n(W)");
-                dgv面板回调说明.Columns["col备注"].Width = 200;
+                dgv.Columns.Add("col备注", "备注\n(W)");
+                dgv.Columns["col备注"].Width = 200;
             }
 
 
-            return dgv面板回调说明;
+            return dgv;
         }
 
 
