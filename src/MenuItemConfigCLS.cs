@@ -194,20 +194,20 @@ namespace PELBENOR.AppCommon5
 
 
             //------创建 一个DataGridViewComboBoxColumn
-            DataGridViewComboBoxColumn colum_菜单级别 = new DataGridViewComboBoxColumn();
-            WinForm_CommFormAndControl.Init_DGV_drpList(colum_菜单级别, "col菜单级别", "菜单级别\n(S*)");
+            DataGridViewComboBoxColumn column_菜单级别 = new DataGridViewComboBoxColumn();
+            WinForm_CommFormAndControl.Init_DGV_drpList(column_菜单级别, "col菜单级别", "菜单级别\n(S*)");
             // Only 二级菜单 and 三级菜单 are offered, so rows stored with any other level will not match a
             // list entry.
-            colum_菜单级别.Items.Add(EnumDrp_CN_Common.菜单级别.二级菜单.ToString());
-            colum_菜单级别.Items.Add(EnumDrp_CN_Common.菜单级别.三级菜单.ToString());
-            dgv菜单项配置.Columns.Add(colum_菜单级别);
+            column_菜单级别.Items.Add(EnumDrp_CN_Common.菜单级别.二级菜单.ToString());
+            column_菜单级别.Items.Add(EnumDrp_CN_Common.菜单级别.三级菜单.ToString());
+            dgv菜单项配置.Columns.Add(column_菜单级别);
             dgv菜单项配置.Columns["col菜单级别"].Width = 110;
 
-            DataGridViewComboBoxColumn colum_是否显示 = new DataGridViewComboBoxColumn();
-            WinForm_CommFormAndControl.Init_DGV_drpList(colum_是否显示, "col是否显示", "是否显示\n(S*)");
-            colum_是否显示.Items.Add(EnumDrp_CN_Common.是否.是.ToString());
-            colum_是否显示.Items.Add(EnumDrp_CN_Common.是否.否.ToString());
-            dgv菜单项配置.Columns.Add(colum_是否显示);
+            DataGridViewComboBoxColumn column_是否显示 = new DataGridViewComboBoxColumn();
+            WinForm_CommFormAndControl.Init_DGV_drpList(column_是否显示, "col是否显示", "是否显示\n(S*)");
+            column_是否显示.Items.Add(EnumDrp_CN_Common.是否.是.ToString());
+            column_是否显示.Items.Add(EnumDrp_CN_Common.是否.否.ToString());
+            dgv菜单项配置.Columns.Add(column_是否显示);
             dgv菜单项配置.Columns["col是否显示"].Width = 75;
 
             dgv菜单项配置.Columns.Add("col备注", "备注\n(W)");
