@@ -51,7 +51,6 @@ namespace PELBENOR.AppCommon5
             string str备注,
             string str确定码)
         {
-            string str_select = string.Empty;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
             string strWhere2 = string.Empty;
@@ -96,7 +95,6 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static DataTable Get_CategoryConfig_Drp_DT(string str应用程序模块, string str类别区分)
         {
-            string str_select = string.Empty;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
 
@@ -120,7 +118,6 @@ namespace PELBENOR.AppCommon5
             string str类别区分,
             string strRightDiff)
         {
-            string str_select = string.Empty;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
             string strWhere2 = string.Empty;
@@ -147,8 +144,7 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static int Get_ID_By_CategoryConfigContent(string strAppProgramModule, string strCategoryDiff, string strCategoryContent)
         {
-            int iSeletctResult = 0;
-            string str_select = string.Empty;
+            int iSelectResult = 0;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
 
@@ -166,10 +162,10 @@ namespace PELBENOR.AppCommon5
             // Rows where ID holds a non-numeric value would make Convert.ToInt32 throw here.
             if (dt.Rows.Count > 0)
             {
-                iSeletctResult = Convert.ToInt32(dt.Rows[0]["ID"].ToString());
+                iSelectResult = Convert.ToInt32(dt.Rows[0]["ID"].ToString());
             }
 
-            return iSeletctResult;
+            return iSelectResult;
         }
 
         /// <summary>
@@ -178,8 +174,7 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static string Get_CategoryContent_By_ID(int iID)
         {
-            string strSeletctResult = string.Empty;
-            string str_select = string.Empty;
+            string strSelectResult = string.Empty;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
 
@@ -193,15 +188,14 @@ namespace PELBENOR.AppCommon5
 
             if (dt.Rows.Count > 0)
             {
-                strSeletctResult = dt.Rows[0]["CategoryContent"].ToString();
+                strSelectResult = dt.Rows[0]["CategoryContent"].ToString();
             }
 
-            return strSeletctResult;
+            return strSelectResult;
         }
 
         public static DataTable Get_CategoryConfig_Drp_DT_Contain_OrderNum(string str应用程序模块, string str类别区分)
         {
-            string str_select = string.Empty;
             DataTable dt = new DataTable();
             string strWhere = string.Empty;
 
@@ -222,13 +216,13 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static bool Return_AllOption_Flag(DataRowCollection drcRow, string strFieldName)
         {
-            bool iValue = false;
+            bool bFlag = false;
 
             foreach (DataRow dr in drcRow)
             {
                 if (dr[strFieldName].ToString() == string.Empty)
                 {
-                    iValue = true;
+                    bFlag = true;
                     break;
                 }
                 else
@@ -236,7 +230,7 @@ namespace PELBENOR.AppCommon5
                     continue;
                 }
             }
-            return iValue;
+            return bFlag;
         }
 
         #region DataGridView表头固定

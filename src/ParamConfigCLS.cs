@@ -32,7 +32,7 @@ namespace PELBENOR.AppCommon5
             DataTable dt = new DataTable();
 
             string str_是否可用 = string.Empty;
-            string str_StrSQL = string.Empty;
+            string str_确定码 = string.Empty;
 
             //--是否可用--Start
             if (str是否可用 == EnumDrp_CN_Common.通用选项.全部.ToString())
@@ -48,11 +48,11 @@ namespace PELBENOR.AppCommon5
             //--确定码--Start
             if (str确定码 == string.Empty)
             {
-                str_StrSQL = string.Empty;
+                str_确定码 = string.Empty;
             }
             else
             {
-                str_StrSQL = " AND ID in (" + DbAccessCLS.Filter_IdList(str确定码) + ") ";
+                str_确定码 = " AND ID in (" + DbAccessCLS.Filter_IdList(str确定码) + ") ";
             }
             //--确定码--End
 
@@ -62,7 +62,7 @@ namespace PELBENOR.AppCommon5
                       " AND ParamDiff = '" + DbAccessCLS.Escape_Text(str参数区分) + "' " +
                       " AND (ParamContent like '%" + DbAccessCLS.Escape_Text(str参数内容) + "%') " +
                       " AND (Remark like '%" + DbAccessCLS.Escape_Text(str备注) + "%') " +
-                      str_StrSQL +
+                      str_确定码 +
                       " Order By OrderNumber ASC ";//将记录从小到大进行排序
             dt = DB_SqlServer_CommSc.Execute_SQL_DT(
                  DbAccessCLS.DB_AppKey, 
@@ -171,11 +171,11 @@ namespace PELBENOR.AppCommon5
             dgv.Columns.Add("col排序数值", "排序数值\n(W*)");
             dgv.Columns["col排序数值"].Width = 85;
             // The enabled column is a drop-down with only the yes and no options.
-            DataGridViewComboBoxColumn c2 = new DataGridViewComboBoxColumn();
-            WinForm_CommFormAndControl.Init_DGV_drpList(c2, "col是否显示", "是否启用\n(S*)");
-            c2.Items.Add(EnumDrp_CN_Common.是否.是.ToString());
-            c2.Items.Add(EnumDrp_CN_Common.是否.否.ToString());
-            dgv.Columns.Add(c2);
+            DataGridViewComboBoxColumn colSIsUse = new DataGridViewComboBoxColumn();
+            WinForm_CommFormAndControl.Init_DGV_drpList(colSIsUse, "col是否显示", "是否启用\n(S*)");
+            colSIsUse.Items.Add(EnumDrp_CN_Common.是否.是.ToString());
+            colSIsUse.Items.Add(EnumDrp_CN_Common.是否.否.ToString());
+            dgv.Columns.Add(colSIsUse);
             dgv.Columns["col是否显示"].Width = 75;
 
             dgv.Columns.Add("col备注", "备注\n(W)");

@@ -54,11 +54,9 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static System.Data.DataTable Get_StatusConfig_Content(string str应用程序模块, string str状态区分, string str是否显示, string str状态内容, string str备注, string str确定码)
         {
-            string strErrInfo = string.Empty; //执行过程中的错误信息
-            System.Data.DataTable dt00 = new System.Data.DataTable();
+            System.Data.DataTable dt = new System.Data.DataTable();
 
             string strSQL = string.Empty;
-            string str调用方法 = string.Empty;
             string str条件_是否显示 = string.Empty;
             string str条件_确定码 = string.Empty;
 
@@ -93,14 +91,13 @@ namespace PELBENOR.AppCommon5
                 + str条件_确定码
                 + " Order By OrderNumber ASC ";
 
-            str调用方法 = "AppKey_SomeDB_Connect_CBEMS_AppService";
-            dt00 = DB_SqlServer_CommSc.Execute_SQL_DT(
-                str调用方法,
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT(
+                "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
                 DbAccessCLS.DB_Pwd,
                 strSQL);
 
-            return dt00;
+            return dt;
         }
 
         /// <summary>
@@ -108,8 +105,7 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static System.Data.DataTable Get_StatusConfig_Drp_DT(string str应用程序模块, string str状态区分)
         {
-            string strErrInfo = string.Empty; //执行过程中的错误信息
-            System.Data.DataTable dt00 = new System.Data.DataTable();
+            System.Data.DataTable dt = new System.Data.DataTable();
 
             string strSQL = string.Empty;
 
@@ -118,15 +114,13 @@ namespace PELBENOR.AppCommon5
                  + " AND StatusDiff = '" + Escape_SqlText(str状态区分) + "' AND IsDisplay = '是' "
                  + " Order By OrderNumber ASC ";
 
-            string str调用方法 = string.Empty;
-            str调用方法 = "AppKey_SomeDB_Connect_CBEMS_AppService";
-            dt00 = DB_SqlServer_CommSc.Execute_SQL_DT(
-                str调用方法,
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT(
+                "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
                 DbAccessCLS.DB_Pwd,
                 strSQL);
 
-            return dt00;
+            return dt;
         }
 
         /// <summary>
@@ -134,8 +128,7 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static System.Data.DataTable Get_StatusConfig_Drp_DT(string str应用程序模块, string str状态区分, string str状态分组)
         {
-            string strErrInfo = string.Empty; //执行过程中的错误信息
-            System.Data.DataTable dt00 = new System.Data.DataTable();
+            System.Data.DataTable dt = new System.Data.DataTable();
 
             string strSQL = string.Empty;
 
@@ -144,15 +137,13 @@ namespace PELBENOR.AppCommon5
                  + " AND StatusDiff = '" + Escape_SqlText(str状态区分) + "' AND StatusGroup = '" + Escape_SqlText(str状态分组) + "' AND IsDisplay = '是' "
                  + " Order By OrderNumber ASC ";
 
-            string str调用方法 = string.Empty;
-            str调用方法 = "AppKey_SomeDB_Connect_CBEMS_AppService";
-            dt00 = DB_SqlServer_CommSc.Execute_SQL_DT(
-                str调用方法,
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT(
+                "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
                 DbAccessCLS.DB_Pwd,
                 strSQL);
 
-            return dt00;
+            return dt;
         }
 
 
@@ -163,9 +154,8 @@ namespace PELBENOR.AppCommon5
             string strAppProgramModule, string strStatusDiff,
             string strStatusContent)
         {
-            int int00_ID = 0;
-            string strErrInfo = string.Empty; //执行过程中的错误信息
-            System.Data.DataTable dt00 = new System.Data.DataTable();
+            int iID = 0;
+            System.Data.DataTable dt = new System.Data.DataTable();
 
             string strSQL = string.Empty;
 
@@ -175,21 +165,19 @@ namespace PELBENOR.AppCommon5
                 + " AND IsDisplay = '是' "
                  + " Order By OrderNumber ASC ";
 
-            string str调用方法 = string.Empty;
-            str调用方法 = "AppKey_SomeDB_Connect_CBEMS_AppService";
-            dt00 = DB_SqlServer_CommSc.Execute_SQL_DT(
-                str调用方法,
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT(
+                "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
                 DbAccessCLS.DB_Pwd,
                 strSQL);
 
-            if (dt00.Rows.Count > 0)
+            if (dt.Rows.Count > 0)
             {
                 // The ID is parsed from its text form. A non-numeric value throws here.
-                int00_ID = Convert.ToInt32(dt00.Rows[0]["ID"].ToString());
+                iID = Convert.ToInt32(dt.Rows[0]["ID"].ToString());
             }
 
-            return int00_ID;
+            return iID;
         }
 
 
@@ -225,14 +213,14 @@ namespace PELBENOR.AppCommon5
             dgv状态配置.Columns["col排序数值"].Width = 85;
 
             //判定的结果
-            DataGridViewComboBoxColumn dgvt判定结果 = new DataGridViewComboBoxColumn();
+            DataGridViewComboBoxColumn dgvt状态分组 = new DataGridViewComboBoxColumn();
             // Combo items are the 状态分组 member names, which are also the texts stored in
             // StatusGroup. Renaming a member breaks the match with existing rows.
-            WinForm_CommFormAndControl.Init_DGV_drpList(dgvt判定结果, "col状态分组", "状态分组\n(S*)");
-            dgvt判定结果.Items.Add(EnumDrp_CN_Common.状态分组.未完成_多项.ToString());
-            dgvt判定结果.Items.Add(EnumDrp_CN_Common.状态分组.已完成_单项.ToString());
-            dgvt判定结果.Items.Add(EnumDrp_CN_Common.状态分组.其他_单项.ToString());
-            dgv状态配置.Columns.Add(dgvt判定结果);
+            WinForm_CommFormAndControl.Init_DGV_drpList(dgvt状态分组, "col状态分组", "状态分组\n(S*)");
+            dgvt状态分组.Items.Add(EnumDrp_CN_Common.状态分组.未完成_多项.ToString());
+            dgvt状态分组.Items.Add(EnumDrp_CN_Common.状态分组.已完成_单项.ToString());
+            dgvt状态分组.Items.Add(EnumDrp_CN_Common.状态分组.其他_单项.ToString());
+            dgv状态配置.Columns.Add(dgvt状态分组);
             dgv状态配置.Columns["col状态分组"].Width = 100;
 
             //判定的结果
@@ -285,12 +273,12 @@ namespace PELBENOR.AppCommon5
             dgv状态配置.Columns["col排序数值"].Width = 85;
 
             //判定的结果
-            DataGridViewComboBoxColumn dgvt判定结果 = new DataGridViewComboBoxColumn();
-            WinForm_CommFormAndControl.Init_DGV_drpList(dgvt判定结果, "col状态分组", "状态分组\n(S*)");
-            dgvt判定结果.Items.Add(EnumDrp_CN_Common.状态分组.未完成_多项.ToString());
-            dgvt判定结果.Items.Add(EnumDrp_CN_Common.状态分组.已完成_单项.ToString());
-            dgvt判定结果.Items.Add(EnumDrp_CN_Common.状态分组.其他_单项.ToString());
-            dgv状态配置.Columns.Add(dgvt判定结果);
+            DataGridViewComboBoxColumn dgvt状态分组 = new DataGridViewComboBoxColumn();
+            WinForm_CommFormAndControl.Init_DGV_drpList(dgvt状态分组, "col状态分组", "状态分组\n(S*)");
+            dgvt状态分组.Items.Add(EnumDrp_CN_Common.状态分组.未完成_多项.ToString());
+            dgvt状态分组.Items.Add(EnumDrp_CN_Common.状态分组.已完成_单项.ToString());
+            dgvt状态分组.Items.Add(EnumDrp_CN_Common.状态分组.其他_单项.ToString());
+            dgv状态配置.Columns.Add(dgvt状态分组);
             dgv状态配置.Columns["col状态分组"].Width = 110;
 
             //判定的结果

@@ -54,11 +54,9 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static System.Data.DataTable Get_WorkflowConfig_Content(string str应用程序模块, string str流转区分, string str是否显示, string str流转内容, string str备注, string str确定码)
         {
-            string strErrInfo = string.Empty; //执行过程中的错误信息
-            System.Data.DataTable dt00 = new System.Data.DataTable();
+            System.Data.DataTable dt = new System.Data.DataTable();
 
             string strSQL = string.Empty;
-            string str调用方法 = string.Empty;
             string str条件_是否显示 = string.Empty;
             string str条件_确定码 = string.Empty;
 
@@ -93,14 +91,13 @@ namespace PELBENOR.AppCommon5
                 + str条件_确定码
                 + " Order By OrderNumber ASC ";
 
-            str调用方法 = "AppKey_SomeDB_Connect_CBEMS_AppService";
-            dt00 = DB_SqlServer_CommSc.Execute_SQL_DT(
-                str调用方法,
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT(
+                "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
                 DbAccessCLS.DB_Pwd,
                 strSQL);
 
-            return dt00;
+            return dt;
         }
 
         /// <summary>
@@ -108,8 +105,7 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static System.Data.DataTable Get_WorkflowConfig_Drp_DT(string str应用程序模块, string str流转区分)
         {
-            string strErrInfo = string.Empty; //执行过程中的错误信息
-            System.Data.DataTable dt00 = new System.Data.DataTable();
+            System.Data.DataTable dt = new System.Data.DataTable();
 
             string strSQL = string.Empty;
 
@@ -118,15 +114,13 @@ namespace PELBENOR.AppCommon5
                  + " AND WorkflowDiff = '" + Escape_SqlText(str流转区分) + "' AND IsDisplay = '是' "
                  + " Order By OrderNumber ASC ";
 
-            string str调用方法 = string.Empty;
-            str调用方法 = "AppKey_SomeDB_Connect_CBEMS_AppService";
-            dt00 = DB_SqlServer_CommSc.Execute_SQL_DT(
-                str调用方法,
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT(
+                "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
                 DbAccessCLS.DB_Pwd,
                 strSQL);
 
-            return dt00;
+            return dt;
         }
 
         /// <summary>
@@ -134,8 +128,7 @@ namespace PELBENOR.AppCommon5
         /// </summary>
         public static System.Data.DataTable Get_WorkflowConfig_Drp_DT(string str应用程序模块, string str流转区分, string str流转分组)
         {
-            string strErrInfo = string.Empty; //执行过程中的错误信息
-            System.Data.DataTable dt00 = new System.Data.DataTable();
+            System.Data.DataTable dt = new System.Data.DataTable();
 
             string strSQL = string.Empty;
 
@@ -144,15 +137,13 @@ namespace PELBENOR.AppCommon5
                  + " AND WorkflowDiff = '" + Escape_SqlText(str流转区分) + "' AND WorkflowGroup = '" + Escape_SqlText(str流转分组) + "' AND IsDisplay = '是' "
                  + " Order By OrderNumber ASC ";
 
-            string str调用方法 = string.Empty;
-            str调用方法 = "AppKey_SomeDB_Connect_CBEMS_AppService";
-            dt00 = DB_SqlServer_CommSc.Execute_SQL_DT(
-                str调用方法,
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT(
+                "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
                 DbAccessCLS.DB_Pwd,
                 strSQL);
 
-            return dt00;
+            return dt;
         }
 
         /// <summary>
@@ -162,9 +153,8 @@ namespace PELBENOR.AppCommon5
             string strAppProgramModule, string strWorkflowDiff,
             string strWorkflowContent)
         {
-            int int00_ID = 0;
-            string strErrInfo = string.Empty; //执行过程中的错误信息
-            System.Data.DataTable dt00 = new System.Data.DataTable();
+            int iID = 0;
+            System.Data.DataTable dt = new System.Data.DataTable();
 
             string strSQL = string.Empty;
 
@@ -174,21 +164,19 @@ namespace PELBENOR.AppCommon5
                 + " AND IsDisplay = '是' "
                  + " Order By OrderNumber ASC ";
 
-            string str调用方法 = string.Empty;
-            str调用方法 = "AppKey_SomeDB_Connect_CBEMS_AppService";
-            dt00 = DB_SqlServer_CommSc.Execute_SQL_DT(
-                str调用方法,
+            dt = DB_SqlServer_CommSc.Execute_SQL_DT(
+                "AppKey_SomeDB_Connect_CBEMS_AppService",
                 "basicapp",
                 DbAccessCLS.DB_Pwd,
                 strSQL);
 
-            if (dt00.Rows.Count > 0)
+            if (dt.Rows.Count > 0)
             {
                 // The ID is parsed from its text form. A non-numeric value throws here.
-                int00_ID = Convert.ToInt32(dt00.Rows[0]["ID"].ToString());
+                iID = Convert.ToInt32(dt.Rows[0]["ID"].ToString());
             }
 
-            return int00_ID;
+            return iID;
         }
 
 
@@ -227,13 +215,13 @@ namespace PELBENOR.AppCommon5
             dgv流转配置.Columns["col排序数值"].Width = 85;
 
             //判定的结果
-            DataGridViewComboBoxColumn dgvt判定结果 = new DataGridViewComboBoxColumn();
+            DataGridViewComboBoxColumn dgvt是否显示 = new DataGridViewComboBoxColumn();
             // The combo only accepts the 是 and 否 names, which are the same texts stored in
             // IsDisplay.
-            WinForm_CommFormAndControl.Init_DGV_drpList(dgvt判定结果, "col是否显示", "是否显示\n(S*)");
-            dgvt判定结果.Items.Add(EnumDrp_CN_Common.是否.是.ToString());
-            dgvt判定结果.Items.Add(EnumDrp_CN_Common.是否.否.ToString());
-            dgv流转配置.Columns.Add(dgvt判定结果);
+            WinForm_CommFormAndControl.Init_DGV_drpList(dgvt是否显示, "col是否显示", "是否显示\n(S*)");
+            dgvt是否显示.Items.Add(EnumDrp_CN_Common.是否.是.ToString());
+            dgvt是否显示.Items.Add(EnumDrp_CN_Common.是否.否.ToString());
+            dgv流转配置.Columns.Add(dgvt是否显示);
             dgv流转配置.Columns["col是否显示"].Width = 75;
 
             dgv流转配置.Columns.Add("col备注", "备注\n(W)");
@@ -276,11 +264,11 @@ namespace PELBENOR.AppCommon5
             dgv流转配置.Columns["col排序数值"].Width = 85;
 
             //判定的结果
-            DataGridViewComboBoxColumn dgvt判定结果 = new DataGridViewComboBoxColumn();
-            WinForm_CommFormAndControl.Init_DGV_drpList(dgvt判定结果, "col是否显示", "是否显示\n(S*)");
-            dgvt判定结果.Items.Add(EnumDrp_CN_Common.是否.是.ToString());
-            dgvt判定结果.Items.Add(EnumDrp_CN_Common.是否.否.ToString());
-            dgv流转配置.Columns.Add(dgvt判定结果);
+            DataGridViewComboBoxColumn dgvt是否显示 = new DataGridViewComboBoxColumn();
+            WinForm_CommFormAndControl.Init_DGV_drpList(dgvt是否显示, "col是否显示", "是否显示\n(S*)");
+            dgvt是否显示.Items.Add(EnumDrp_CN_Common.是否.是.ToString());
+            dgvt是否显示.Items.Add(EnumDrp_CN_Common.是否.否.ToString());
+            dgv流转配置.Columns.Add(dgvt是否显示);
             dgv流转配置.Columns["col是否显示"].Width = 75;
 
             dgv流转配置.Columns.Add("col备注", "备注\n(W)");
