@@ -220,63 +220,60 @@ namespace PELBENOR.AppCommon5
             // so the array can be passed straight to Rows.Add. Inserting, removing or reordering a
             // column there means shifting every later index here as well, or values land under the
             // wrong headers.
-            string[] statement = new string[34];
+            string[] row = new string[34];
 
-            string sor序号单号 = string.Empty;
-            string uid唯一表头 = string.Empty;
-
-            sor序号单号 = dr["RowsNumber"].ToString();
+            string str序号 = dr["RowsNumber"].ToString();
 
             // A column name that is missing from the DataRow throws ArgumentException, so the
             // query must return every name read below. A DBNull value becomes an empty string
             // through ToString.
-            statement[0] = dr["ID"].ToString();
+            row[0] = dr["ID"].ToString();
             // Every row loaded here is marked as coming from the database. col数据状态 is read-only
             // and greyed, so only code can change this marker.
-            statement[1] = EnumControl_CN_Common.数据状态.数据库.ToString();
+            row[1] = EnumControl_CN_Common.数据状态.数据库.ToString();
             // The ID is written a second time, into slot 2, which is the link column col确定码. Slot
             // 0 is the hidden colID. A link click handler can therefore read the ID from the
             // visible cell.
-            statement[2] = dr["ID"].ToString();//数据库中的顺序编号，也应该是数据序号
+            row[2] = dr["ID"].ToString();//数据库中的顺序编号，也应该是数据序号
             // RowsNumber goes into col序号, so the shown serial number comes from the query's row
             // numbering rather than from the ID.
-            statement[3] = sor序号单号;
-            statement[4] = dr["主体企业名称"].ToString();
-            statement[5] = dr["客户企业名称"].ToString();
-            statement[6] = dr["应用程序模块"].ToString();
-            statement[7] = dr["软件产权类别"].ToString();
-            statement[8] = dr["优先级"].ToString();
-            statement[9] = dr["重要程度"].ToString();
-            statement[10] = dr["复杂程度"].ToString();
-            statement[11] = dr["报价状态"].ToString();
-            statement[12] = dr["基础功能报价(预付款)"].ToString();
-            statement[13] = dr["基础功能开发周期(预估)"].ToString();
-            statement[14] = dr["动态功能报价(预估)"].ToString();
-            statement[15] = dr["动态功能开发周期(预估)"].ToString();
-            statement[16] = dr["均衡报价(尾款)"].ToString();
-            statement[17] = dr["均衡开发周期(总体)"].ToString();
-            statement[18] = dr["产生的经济效益(预计)"].ToString();
-            statement[19] = dr["客户投入的回收(预估)"].ToString();
+            row[3] = str序号;
+            row[4] = dr["主体企业名称"].ToString();
+            row[5] = dr["客户企业名称"].ToString();
+            row[6] = dr["应用程序模块"].ToString();
+            row[7] = dr["软件产权类别"].ToString();
+            row[8] = dr["优先级"].ToString();
+            row[9] = dr["重要程度"].ToString();
+            row[10] = dr["复杂程度"].ToString();
+            row[11] = dr["报价状态"].ToString();
+            row[12] = dr["基础功能报价(预付款)"].ToString();
+            row[13] = dr["基础功能开发周期(预估)"].ToString();
+            row[14] = dr["动态功能报价(预估)"].ToString();
+            row[15] = dr["动态功能开发周期(预估)"].ToString();
+            row[16] = dr["均衡报价(尾款)"].ToString();
+            row[17] = dr["均衡开发周期(总体)"].ToString();
+            row[18] = dr["产生的经济效益(预计)"].ToString();
+            row[19] = dr["客户投入的回收(预估)"].ToString();
             // Carriage returns and line breaks are stripped so a note stays on one grid line. Only
             // this field is cleaned; other text fields are copied as they are.
-            statement[20] = String_Common.Remove_Enter_Newline(dr["备注"].ToString());//去除“回車换行”
+            row[20] = String_Common.Remove_Enter_Newline(dr["备注"].ToString());//去除“回車换行”
             // The separator slots read columns literally named "|", "||" and "|||". The query must
             // alias its separator columns with exactly these names.
-            statement[21] = dr["|"].ToString();
-            statement[22] = dr["当前的用户名"].ToString();
-            statement[23] = dr["当前的人员类别"].ToString();
-            statement[24] = dr["||"].ToString();
-            statement[25] = dr["前面的用户名"].ToString();
-            statement[26] = dr["前面的人员类别"].ToString();
-            statement[27] = dr["|||"].ToString();
-            statement[28] = dr["最初的用户名"].ToString();
-            statement[29] = dr["最初的人员类别"].ToString();
-            statement[30] = dr["最初的数据类别"].ToString();
-            statement[31] = dr["最初的录入时间"].ToString();
-            statement[32] = dr["更新时间"].ToString();
-            statement[33] = dr["更新次数"].ToString();
+            row[21] = dr["|"].ToString();
+            row[22] = dr["当前的用户名"].ToString();
+            row[23] = dr["当前的人员类别"].ToString();
+            row[24] = dr["||"].ToString();
+            row[25] = dr["前面的用户名"].ToString();
+            row[26] = dr["前面的人员类别"].ToString();
+            row[27] = dr["|||"].ToString();
+            row[28] = dr["最初的用户名"].ToString();
+            row[29] = dr["最初的人员类别"].ToString();
+            row[30] = dr["最初的数据类别"].ToString();
+            row[31] = dr["最初的录入时间"].ToString();
+            row[32] = dr["更新时间"].ToString();
+            row[33] = dr["更新次数"].ToString();
 
-            return statement;
+            return row;
         }
     }
 
