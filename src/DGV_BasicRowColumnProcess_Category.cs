@@ -310,10 +310,9 @@ namespace PELBENOR.AppCommon5
             // The size 34 must equal the number of columns added in 生成_列数据_类别配置.
             string[] str_value = new string[34];
 
-            string str序号 = string.Empty;
             // A DBNull field turns into an empty string through ToString. A column name missing
             // from the source table throws instead.
-            str序号 = dr["RowsNumber"].ToString();            
+            string str序号 = dr["RowsNumber"].ToString();            
             // The key fills both the hidden colID (index 0) and the visible 确定码 link (index 2).
             // Both cells therefore always hold the same value.
             str_value[0] = dr["ID"].ToString();

@@ -206,10 +206,9 @@ namespace PELBENOR.AppCommon5
             // the hidden colID, and each later index follows the column order.
             string[] row = new string[34];
             //
-            string svalue_序号 = string.Empty;
             // RowsNumber is the display sequence number that the query supplies, not the ID. A
             // missing column throws ArgumentException, and a DBNull value becomes an empty string.
-            svalue_序号 = dr["RowsNumber"].ToString();
+            string svalue_序号 = dr["RowsNumber"].ToString();
             //
             row[0] = dr["ID"].ToString();
             // Marks the row as loaded from the database. The parameter i is not used.

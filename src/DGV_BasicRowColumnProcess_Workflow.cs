@@ -84,12 +84,12 @@ namespace PELBENOR.AppCommon5
             // A link column is built explicitly because Columns.Add(name, header) always creates a
             // text column; its Name must be set before adding so the indexer lookup that follows
             // finds it.
-            DataGridViewLinkColumn 列1 = new DataGridViewLinkColumn();
+            DataGridViewLinkColumn link确定码 = new DataGridViewLinkColumn();
 
-            列1.Name = "col确定码";
-            列1.HeaderText = "确定码\n(Copy-U)";
+            link确定码.Name = "col确定码";
+            link确定码.HeaderText = "确定码\n(Copy-U)";
 
-            dgv表格列表.Columns.Add( 列1 );
+            dgv表格列表.Columns.Add( link确定码 );
             dgv表格列表.Columns[ "col确定码" ].Width = 75;
 
 
@@ -272,12 +272,10 @@ namespace PELBENOR.AppCommon5
             // change here, or values shift into the wrong columns.
             string[] row = new String[ 34 ];
 
-            String 实时序号 = string.Empty;
-
 
             // RowsNumber must be a column of the result set; the sequence number comes from the
             // query rather than from the parameter i, which is not used.
-            实时序号 = dr[ "RowsNumber" ].ToString();
+            String 实时序号 = dr[ "RowsNumber" ].ToString();
 
             row[ 0 ] = dr[ "ID" ].ToString();
             // New rows from the database are marked with the 数据状态.数据库 name, distinguishing them
