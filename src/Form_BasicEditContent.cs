@@ -10,7 +10,7 @@ namespace PELBENOR.AppCommon5
 	/// </summary>
 	public class Form_BasicEditContent : System.Windows.Forms.Form
 	{
-		private int m_i光标前面的字符数 = 0;
+		private int m_i光标所在的行数 = 0;
 		private string m_str标题内容 = string.Empty;	// 未选中数据之前，此属性值为 string.Empty
 		private string m_str编辑内容 = string.Empty;
 
@@ -375,13 +375,13 @@ namespace PELBENOR.AppCommon5
             int iLine = this.rtxtContent.GetLineFromCharIndex(currentLineFirstCharIndex) + 1; // 获取当前行的数值。
 
             // This field holds the 1-based line number, not a character count.
-            this.m_i光标前面的字符数 = iLine;
+            this.m_i光标所在的行数 = iLine;
 
             // SelectionStart is the start of any selection, so with text selected the column
             // refers to where the selection begins.
-            int iRow = this.rtxtContent.SelectionStart - currentLineFirstCharIndex + 1;    // 获取当前列的数值。
+            int iColumn = this.rtxtContent.SelectionStart - currentLineFirstCharIndex + 1;    // 获取当前列的数值。
 
-            this.lbl当前行列值.Text = string.Format("当前：{0}行，{1}列", iLine.ToString(), iRow.ToString());
+            this.lbl当前行列值.Text = string.Format("当前：{0}行，{1}列", iLine.ToString(), iColumn.ToString());
 		}
 
 		#endregion
