@@ -258,7 +258,7 @@ namespace PELBENOR.AppCommon5
             this.dgv列数据修改的列表.Columns["col序号"].ReadOnly = true;
             this.dgv列数据修改的列表.Columns["col序号"].DefaultCellStyle.ForeColor = Color.Gray;///主要是设置此列的前景色
 
-            this.dgv列数据修改的列表.Columns.Add("col列数据", m_str列名称 + "\n(R)"); ;
+            this.dgv列数据修改的列表.Columns.Add("col列数据", m_str列名称 + "\n(R)");
             this.dgv列数据修改的列表.Columns["col列数据"].Width = 300;
             this.dgv列数据修改的列表.Columns["col列数据"].ReadOnly = true;
 

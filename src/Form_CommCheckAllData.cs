@@ -149,7 +149,6 @@ namespace PELBENOR.AppCommon5
 
         private void 初始化_控件数据()
         {
-            DataTable dtb = new DataTable();
         }
 
         private void 清空其他条件()

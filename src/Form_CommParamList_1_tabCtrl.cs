@@ -152,8 +152,6 @@ namespace PELBENOR.AppCommon5
             #endregion
 
             #region 清除原表格中的数据
-            List<string> lst编辑表格的列头名称 = new List<string>();
-
             dgv采购类型列表.Rows.Clear();
             nColumnNum = this.dgv采购类型列表.Columns.Count;
             // The count is captured before the loop because removing column 0 shrinks Columns each

@@ -163,7 +163,6 @@ namespace PELBENOR.AppCommon5
             int row = 0;
             DataTable dt = new DataTable();
             int intColumnCount = 0;
-            List<string> lstColName = new List<string>();
 
             //清空表格列表
             dgv营销部门列表.Rows.Clear();//清空整个栏位
