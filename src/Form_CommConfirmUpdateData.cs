@@ -241,8 +241,6 @@ namespace PELBENOR.AppCommon5
             int intRowIndex = 0;
             int intColumnsCount = 0;
 
-            List<string> lstGridDateName = new List<string>();
-
             // Rows are cleared before the columns are removed, so repeated loads from the buttons
             // or the Enter key rebuild the grid from scratch.
             dgv列数据修改的列表.Rows.Clear();
@@ -279,15 +277,15 @@ namespace PELBENOR.AppCommon5
             
 
             //循环
-            foreach (DataRow m_dr in this.m_dt列数据表.Rows)
+            foreach (DataRow dr in this.m_dt列数据表.Rows)
             {
                 // The element order must match the column order added above: ID, status, sequence
                 // number, column value. The table must contain an "ID" column and the column named
                 // by m_str列名称.
-                string[] row = { (m_dr["ID"]).ToString(),
+                string[] row = { (dr["ID"]).ToString(),
                         EnumControl_CN_Common.数据状态.数据库.ToString(),
                         (intRowIndex + 1).ToString(),
-                        (m_dr[this.m_str列名称]).ToString()
+                        (dr[this.m_str列名称]).ToString()
                     };
 
                 dgv列数据修改的列表.Rows.Add(row);
