@@ -206,9 +206,9 @@ namespace PELBENOR.AppCommon5
         private void 复制数据_向Excel类型粘贴_编辑区()
         {
             List<string> lst列头 = new List<string>();      // dgv列头列表变量的定义
-            string clipboardString1 = string.Empty;         // 剪贴板变量的定义
+            string clipboardString = string.Empty;          // 剪贴板变量的定义
             int nColumn;
-            string strClickHeaderText = string.Empty;
+            string str第二列列头 = string.Empty;
             int nRow;
 
             // The start and end times are passed to the success message with the row count.
@@ -226,7 +226,7 @@ namespace PELBENOR.AppCommon5
                 // Only the part of column 1's header before the line break is compared below, so
                 // "数据状态\n(R)" gives "数据状态". Column 1 decides which leading columns are stripped
                 // from the copied text.
-                strClickHeaderText = dgv采购类型列表.Columns[1].HeaderText.Split('\n')[0];
+                str第二列列头 = dgv采购类型列表.Columns[1].HeaderText.Split('\n')[0];
                 lst列头.Add(dgv采购类型列表.Columns[i].HeaderText.Split('\n')[0]);
             }
             // GetClipboardContent only covers selected cells, so every cell is selected first.
@@ -237,22 +237,22 @@ namespace PELBENOR.AppCommon5
 
             // Reads back the header-plus-grid text just placed on the clipboard so the leading
             // columns can be removed from it.
-            clipboardString1 = Clipboard.GetText();
-            if (strClickHeaderText == EnumControl_CN_Common.表格列表的编辑与查询.数据状态.ToString())
+            clipboardString = Clipboard.GetText();
+            if (str第二列列头 == EnumControl_CN_Common.表格列表的编辑与查询.数据状态.ToString())
             {
-                clipboardString1 = Method_Common.获取_去掉主键与数据状态2列之后的剪贴板内容(clipboardString1);
+                clipboardString = Method_Common.获取_去掉主键与数据状态2列之后的剪贴板内容(clipboardString);
             }
-            else if (strClickHeaderText == EnumControl_CN_Common.表格列表的编辑与查询.序号.ToString())
+            else if (str第二列列头 == EnumControl_CN_Common.表格列表的编辑与查询.序号.ToString())
             {
-                clipboardString1 = Method_Common.获取_去掉主键1列之后的剪贴板内容(clipboardString1);
+                clipboardString = Method_Common.获取_去掉主键1列之后的剪贴板内容(clipboardString);
             }
 
             // A warning result means the text could not be trimmed. The clipboard is then emptied
             // instead of holding partial data.
-            if (clipboardString1 == EnumMsg_CN_Common.消息状态.警告.ToString())
+            if (clipboardString == EnumMsg_CN_Common.消息状态.警告.ToString())
             {
                 MsgExecute_CN_Common.Show_DataStatus_AbnormalInfo();
-                clipboardString1 = string.Empty;
+                clipboardString = string.Empty;
             }
             else
             {
@@ -262,7 +262,7 @@ namespace PELBENOR.AppCommon5
             }
 
             // Always overwrites the clipboard, leaving either the trimmed text or an empty string.
-            Clipboard.SetDataObject(clipboardString1);
+            Clipboard.SetDataObject(clipboardString);
         }
         #endregion
     }
