@@ -345,8 +345,8 @@ namespace PELBENOR.AppCommon5
         private void 复制数据_向Excel类型粘贴_编辑区()
         {
             List<string> strList列表头 = new List<string>();
-            String strExcel格式数据 = string.Empty, str获取的第0列时的列头 = String.Empty;
-            int dgv列表列数 = 0;
+            String strExcel格式数据 = string.Empty, str获取的第1列时的列头 = String.Empty;
+            int i列表列数 = 0;
 
             int i列表行数 = 0;
             // Taken before the grid is selected and serialized, so the reported duration covers
@@ -355,17 +355,17 @@ namespace PELBENOR.AppCommon5
 
             if (m_产品信息标识 == Enum_CN_Common.产品信息标识.产品类别.ToString())
             {
-                dgv列表列数 = this.dgv产品类别列表.ColumnCount;
+                i列表列数 = this.dgv产品类别列表.ColumnCount;
                 // The grid is editable and leaves AllowUserToAddRows at its default, so the last
                 // row is the empty new-row placeholder. With 3 data rows, RowCount is 4 and the
                 // count is 3.
                 i列表行数 = this.dgv产品类别列表.RowCount - 1;
-                for (int i = 1; i < dgv列表列数; i++)
+                for (int i = 1; i < i列表列数; i++)
                 {
                     // Column 1 is the first visible column. Its short header decides further down
                     // which leading columns are stripped from the copied text. The value is the
                     // same on every pass.
-                    str获取的第0列时的列头 = this.dgv产品类别列表.Columns[1].HeaderText.Split(new char[] { '\n' })[0];
+                    str获取的第1列时的列头 = this.dgv产品类别列表.Columns[1].HeaderText.Split(new char[] { '\n' })[0];
                     strList列表头.Add(this.dgv产品类别列表.Columns[i].HeaderText.Split(new char[] { '\n' })[0]); //如果列表头不是最简单的标识语，则需将HeaderText的值截短
                 }
 
@@ -378,11 +378,11 @@ namespace PELBENOR.AppCommon5
             }
             else if (m_产品信息标识 == Enum_CN_Common.产品信息标识.产品名称.ToString())
             {
-                dgv列表列数 = this.dgv产品名称列表.ColumnCount;
+                i列表列数 = this.dgv产品名称列表.ColumnCount;
                 i列表行数 = this.dgv产品名称列表.RowCount - 1;
-                for (int i = 1; i < dgv列表列数; i++)
+                for (int i = 1; i < i列表列数; i++)
                 {
-                    str获取的第0列时的列头 = this.dgv产品名称列表.Columns[1].HeaderText.Split(new char[] { '\n' })[0];
+                    str获取的第1列时的列头 = this.dgv产品名称列表.Columns[1].HeaderText.Split(new char[] { '\n' })[0];
                     strList列表头.Add(this.dgv产品名称列表.Columns[i].HeaderText.Split(new char[] { '\n' })[0]); //如果列表头不是最简单的标识语，则需将HeaderText的值截短
                 }
 
@@ -391,11 +391,11 @@ namespace PELBENOR.AppCommon5
             }
             else if (m_产品信息标识 == Enum_CN_Common.产品信息标识.产品型号.ToString())
             {
-                dgv列表列数 = this.dgv产品型号列表.ColumnCount;
+                i列表列数 = this.dgv产品型号列表.ColumnCount;
                 i列表行数 = this.dgv产品型号列表.RowCount - 1;
-                for (int i = 1; i < dgv列表列数; i++)
+                for (int i = 1; i < i列表列数; i++)
                 {
-                    str获取的第0列时的列头 = this.dgv产品型号列表.Columns[1].HeaderText.Split(new char[] { '\n' })[0];
+                    str获取的第1列时的列头 = this.dgv产品型号列表.Columns[1].HeaderText.Split(new char[] { '\n' })[0];
                     strList列表头.Add(this.dgv产品型号列表.Columns[i].HeaderText.Split(new char[] { '\n' })[0]); //如果列表头不是最简单的标识语，则需将HeaderText的值截短
                 }
 
@@ -408,11 +408,11 @@ namespace PELBENOR.AppCommon5
             strExcel格式数据 = Clipboard.GetText();
             // A "数据状态" first column means both the key and the data-state columns are removed. A
             // "序号" first column means only the key column is removed.
-            if (str获取的第0列时的列头 == EnumControl_CN_Common.表格列表的编辑与查询.数据状态.ToString())
+            if (str获取的第1列时的列头 == EnumControl_CN_Common.表格列表的编辑与查询.数据状态.ToString())
             {
                 strExcel格式数据 = Method_Common.获取_去掉主键与数据状态2列之后的剪贴板内容(strExcel格式数据);
             }
-            else if (str获取的第0列时的列头 == EnumControl_CN_Common.表格列表的编辑与查询.序号.ToString())
+            else if (str获取的第1列时的列头 == EnumControl_CN_Common.表格列表的编辑与查询.序号.ToString())
             {
                 strExcel格式数据 = Method_Common.获取_去掉主键1列之后的剪贴板内容(strExcel格式数据);
             }
