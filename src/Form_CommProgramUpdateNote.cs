@@ -208,7 +208,7 @@ namespace PELBENOR.AppCommon5
         private void 查询表格列表数据()
         {
             int intIndex = 0;
-            DataTable tbl幕布数据表 = new DataTable();
+            DataTable dt更新说明列表 = new DataTable();
 
             int int列数 = 0;
 
@@ -225,7 +225,7 @@ namespace PELBENOR.AppCommon5
                 dgv程序更新说明列表.Columns.RemoveAt(0);
             }
 
-            tbl幕布数据表 = m_clsBL_CommProgramUpdateNote.获取_版本更新说明列表(m_str数据库连接,
+            dt更新说明列表 = m_clsBL_CommProgramUpdateNote.获取_版本更新说明列表(m_str数据库连接,
                                                                                 m_str数据库登录名,
                                                                                 m_str数据库密码,
                                                                                 Config_Common.Get_KeyValue("AppKey_Table_CN_版本_更新说明表"),
@@ -273,20 +273,20 @@ namespace PELBENOR.AppCommon5
             dgv程序更新说明列表.Columns["col更新日期"].ReadOnly = true;
             dgv程序更新说明列表.Columns["col更新日期"].DefaultCellStyle.ForeColor = System.Drawing.Color.Gray;
 
-            foreach (DataRow materialRow in tbl幕布数据表.Rows)
+            foreach (DataRow dr in dt更新说明列表.Rows)
             {
                 // The array order must match the column order added above. The serial number is
                 // 1-based, so row 3 shows "3".
-                string[] textings = new string[] {
-                                                materialRow["ID"].ToString(),                      //主键列
+                string[] row = new string[] {
+                                                dr["ID"].ToString(),                               //主键列
                                                 EnumControl_CN_Common.数据状态.数据库.ToString(), //数据列表状态
                                                 (intIndex + 1).ToString(),                         //序号自动生成，不取查询数据
-                                                materialRow["UpdateVersion"].ToString(),           //版本号
-                                                materialRow["UpdateContent"].ToString(),           //更新内容
-                                                materialRow["UpdateDate"].ToString(),              //更新日期
+                                                dr["UpdateVersion"].ToString(),                    //版本号
+                                                dr["UpdateContent"].ToString(),                    //更新内容
+                                                dr["UpdateDate"].ToString(),                       //更新日期
                                                 };
 
-                dgv程序更新说明列表.Rows.Add(textings);
+                dgv程序更新说明列表.Rows.Add(row);
                 intIndex += 1;
             }
 
