@@ -317,7 +317,7 @@ namespace PELBENOR.AppCommon5
         *******************************************************************/
         private void 复制数据_向Excel类型粘贴_编辑区()
         {
-            List<string> lstGridDateName = new List<string>();
+            List<string> lstGridDataName = new List<string>();
 
             string strClipboardContent = string.Empty;
             int intColumnsCount = 0;
@@ -341,13 +341,13 @@ namespace PELBENOR.AppCommon5
                 str首列列名 = dgv列数据修改的列表.Columns[1].HeaderText.Split('\n')[0];
                 // Headers carry a "\n(R)" suffix. Keeping only the text before '\n' gives, for
                 // example, "序号" from "序号\n(R)".
-                lstGridDateName.Add(dgv列数据修改的列表.Columns[i].HeaderText.Split('\n')[0]);//避免取到列名中含有\n多余字符串
+                lstGridDataName.Add(dgv列数据修改的列表.Columns[i].HeaderText.Split('\n')[0]);//避免取到列名中含有\n多余字符串
             }
 
 
             //测试：不清空列表就可以复制到Excel
             dgv列数据修改的列表.SelectAll();
-            System.Windows.Forms.Clipboard.SetDataObject(Method_Common.生成_表格列头的剪贴板格式(lstGridDateName)
+            System.Windows.Forms.Clipboard.SetDataObject(Method_Common.生成_表格列头的剪贴板格式(lstGridDataName)
                 + dgv列数据修改的列表.GetClipboardContent().GetData(DataFormats.Text).ToString());
 
             strClipboardContent = System.Windows.Forms.Clipboard.GetText();
