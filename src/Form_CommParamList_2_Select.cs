@@ -139,7 +139,7 @@ namespace PELBENOR.AppCommon5
                     {
                         default:
                             break;
-                    };
+                    }
                 }
                 if (Control.ModifierKeys == Keys.Control)
                 {
@@ -147,7 +147,7 @@ namespace PELBENOR.AppCommon5
                     {
                         default:
                             break;
-                    };
+                    }
                 }
             }
             catch (Exception ex)
