@@ -241,8 +241,6 @@ namespace PELBENOR.AppCommon5
             int intRowIndex = 0;
             int intColumnsCount = 0;
 
-            List<string> lstGridDateName = new List<string>();
-
             // Rows are cleared before the columns are removed, so repeated loads from the buttons
             // or the Enter key rebuild the grid from scratch.
             dgv列数据修改的列表.Rows.Clear();
@@ -279,15 +277,15 @@ namespace PELBENOR.AppCommon5
             
 
             //循环
-            foreach (DataRow m_dr in this.m_dt列数据表.Rows)
+            foreach (DataRow dr in this.m_dt列数据表.Rows)
             {
                 // The element order must match the column order added above: ID, status, sequence
                 // number, column value. The table must contain an "ID" column and the column named
                 // by m_str列名称.
-                string[] row = { (m_dr["ID"]).ToString(),
+                string[] row = { (dr["ID"]).ToString(),
                         EnumControl_CN_Common.数据状态.数据库.ToString(),
                         (intRowIndex + 1).ToString(),
-                        (m_dr[this.m_str列名称]).ToString()
+                        (dr[this.m_str列名称]).ToString()
                     };
 
                 dgv列数据修改的列表.Rows.Add(row);
@@ -319,7 +317,7 @@ namespace PELBENOR.AppCommon5
         *******************************************************************/
         private void 复制数据_向Excel类型粘贴_编辑区()
         {
-            List<string> lstGridDateName = new List<string>();
+            List<string> lstGridDataName = new List<string>();
 
             string strClipboardContent = string.Empty;
             int intColumnsCount = 0;
@@ -343,13 +341,13 @@ namespace PELBENOR.AppCommon5
                 str首列列名 = dgv列数据修改的列表.Columns[1].HeaderText.Split('\n')[0];
                 // Headers carry a "\n(R)" suffix. Keeping only the text before '\n' gives, for
                 // example, "序号" from "序号\n(R)".
-                lstGridDateName.Add(dgv列数据修改的列表.Columns[i].HeaderText.Split('\n')[0]);//避免取到列名中含有\n多余字符串
+                lstGridDataName.Add(dgv列数据修改的列表.Columns[i].HeaderText.Split('\n')[0]);//避免取到列名中含有\n多余字符串
             }
 
 
             //测试：不清空列表就可以复制到Excel
             dgv列数据修改的列表.SelectAll();
-            System.Windows.Forms.Clipboard.SetDataObject(Method_Common.生成_表格列头的剪贴板格式(lstGridDateName)
+            System.Windows.Forms.Clipboard.SetDataObject(Method_Common.生成_表格列头的剪贴板格式(lstGridDataName)
                 + dgv列数据修改的列表.GetClipboardContent().GetData(DataFormats.Text).ToString());
 
             strClipboardContent = System.Windows.Forms.Clipboard.GetText();
